@@ -1,0 +1,40 @@
+/** This is a generated file. **/
+
+using AllGlobal;
+
+namespace AllGlobal
+{
+	public class UI_Btn_Home: FairyGUI.GButton
+	{
+		public const string URL = "ui://76o4yqjuqmgi1f";
+
+		public FairyGUI.Controller c_button;
+		public FairyGUI.GImage m_icon;
+		public static UI_Btn_Home CreateInstance()
+		{
+			return (UI_Btn_Home)FairyGUI.UIPackage.CreateObject("AllGlobal", "Btn_Home");
+		}
+		
+		public UI_Btn_Home()
+		{
+		}
+		
+		public override void ConstructFromXML(FairyGUI.Utils.XML xml)
+		{
+			base.ConstructFromXML(xml);
+
+			// Controller 0 and child 0 must match the package layout. A child of another type at
+			// index 0 makes the cast throw.
+			c_button = GetControllerAt(0);
+			m_icon = (FairyGUI.GImage)GetChildAt(0);
+		}
+
+        public override void Dispose()
+        {
+            // Unsubscribe before base disposal.
+            NotificationCenter.DefaultCenter().RemoveObserver(this);
+            base.Dispose();
+        }
+
+    }
+}

@@ -1,0 +1,4 @@
+public class C2S_DeleteChannel
+{
+    public string channel_id;
+}

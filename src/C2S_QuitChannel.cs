@@ -1,0 +1,4 @@
+public class C2S_QuitChannel
+{
+    public string channel_id;
+}

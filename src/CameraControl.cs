@@ -1,0 +1,8 @@
+using UnityEngine;
+
+/// <summary>
+/// Empty MonoBehaviour with no camera logic.
+/// </summary>
+public class CameraControl : MonoBehaviour
+{
+}
