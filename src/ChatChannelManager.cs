@@ -14,7 +14,8 @@ public class ChatChannelManager : SingleMonoBase<ChatChannelManager>
      */
     public void Connect()
     {
-        ChatSocketManager.Instance().DoConnect(CHAT_PROJECT_ID, MD5_KEY, CHAT_SERVER, OnChatSererConnect, OnMessageReveived);
+        string server = BXSDKTools.GetDicString(BXGameConfigManager.Config.param, "CHAT_SERVER");
+        ChatSocketManager.Instance().DoConnect(CHAT_PROJECT_ID, MD5_KEY, server == "" ? CHAT_SERVER : server, OnChatSererConnect, OnMessageReveived);
     }
 
     private void OnChatSererConnect()

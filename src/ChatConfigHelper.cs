@@ -348,9 +348,7 @@ public class ChatConfigHelper
         for (int i = 0; i < seeds.Length; ++i)
             sum += seeds[i];
 
-        // The upper bound leaves out sum - 1, so with weights 1 and 4 the seed is 0 to 3 and text
-        // wins 1 time in 4 instead of 1 in 5.
-        int seed = UnityEngine.Random.Range(0, sum - 1);
+        int seed = UnityEngine.Random.Range(0, sum);
         int test = 0;
         for (int i = 0; i < seeds.Length; ++i)
         {

@@ -23,7 +23,8 @@ public class ChatLocationUtil
 
     private string getUrl(string longitude, string latitude)
     {
-        return "http://restapi.amap.com/v3/geocode/regeo?key=" + key + "&location=" + longitude + "," + latitude;
+        string url = BXSDKTools.GetDicString(BXGameConfigManager.Config.param, "GEOCODE_URL");
+        return (url == "" ? "http://restapi.amap.com/v3/geocode/regeo" : url) + "?key=" + key + "&location=" + longitude + "," + latitude;
     }
 
     /**

@@ -52,7 +52,7 @@ public class FUIWindow_BottomUIVO : FUIWindowBase
         // In either test mode the bar stays hidden whatever the tutorial state, and this check
         // comes before the tutorial check.
         if (SingleBase<OnlineParamManager>.Instance().IsHuaweiTestMode() ||
-            SingleBase<OnlineParamManager>.Instance().IsPfuSdkTestMode())
+            SingleBase<OnlineParamManager>.Instance().IsTeldanexSdkTestMode())
         {
             _fui.visible = false;
             return;
@@ -73,7 +73,7 @@ public class FUIWindow_BottomUIVO : FUIWindowBase
     protected override void PressBLogic()
     {
         // In the PFU SDK test mode the back key does nothing here.
-        if (SingleBase<OnlineParamManager>.Instance().IsPfuSdkTestMode())
+        if (SingleBase<OnlineParamManager>.Instance().IsTeldanexSdkTestMode())
         {
             return;
         }

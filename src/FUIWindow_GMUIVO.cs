@@ -174,9 +174,6 @@ public class FUIWindow_GMUIVO : FUIWindowBase
         _fui.m_input.onChanged.Add(InPutChange);
 
         SingleMonoBase<CoroutineManger>.GetInstance().StartCoroutine(Update());
-        // ReStart closes the window right after setting up, and the input handlers are added again
-        // on every ReStart.
-        OnClose();
     }
 
     private void EditorUI()

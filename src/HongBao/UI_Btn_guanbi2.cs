@@ -1,0 +1,14 @@
+/** This is a generated file. **/
+
+namespace HongBao
+{
+	public class UI_Btn_guanbi2: FairyGUI.GButton
+	{
+		public const string URL = "ui://4e681sndjzl83k";
+
+		public static UI_Btn_guanbi2 CreateInstance()
+		{
+			return (UI_Btn_guanbi2)FairyGUI.UIPackage.CreateObject("红包", "Btn_guanbi2");
+		}
+	}
+}

@@ -1,0 +1,56 @@
+using System.Collections.Generic;
+using FairyGUI;
+using ZhuJieMian;
+
+/// <summary>
+/// Exam passed: records the exam, lists its idioms, and goes home where the admission letter plays.
+/// </summary>
+public class FUIWindow_Tanc_WinVO : FUIWindowBase
+{
+    protected UI_Tanc_Win _fui;
+
+    public override void InitOnAwake()
+    {
+        _fui.m_Btn_home.onClick.Add(() => {
+            UIUtils.ExamOverToMain(true);
+            NotificationCenter.DefaultCenter().PostNotification("ADMISSIONLETTER");
+        });
+    }
+
+    public override void ReStart()
+    {
+        // The exam played is the one on offer, so it is saved as passed on open, as Tanc_Get saves
+        // its teacher.
+        ExamInfoPO info = SingleBase<ExamManager>.Instance().UpExamInfo();
+        if (info != null)
+        {
+            UserDataManager.RecordExamId(info.id);
+        }
+
+        _fui.m_list_chengyu.RemoveChildrenToPool();
+        List<string> list = param as List<string>;
+        if (list == null)
+            return;
+        for (int i = 0; i < list.Count; i++)
+        {
+            UI_jiesuan_list item = _fui.m_list_chengyu.AddItemFromPool() as UI_jiesuan_list;
+            item.m_title.text = list[i];
+        }
+    }
+
+    public static FUIWindowBase CreateWindow()
+    {
+        UIPackage.AddPackage("UI/ZhuJieMian");
+        UI_Tanc_Win window = UI_Tanc_Win.CreateInstance();
+        GRoot.inst.AddChild(window);
+        FUIWindow_Tanc_WinVO fuiWindow = new FUIWindow_Tanc_WinVO();
+        fuiWindow.SetWindow(window);
+        return fuiWindow;
+    }
+
+    public override void SetWindow(GComponent window)
+    {
+        base.SetWindow(window);
+        _fui = (UI_Tanc_Win)window;
+    }
+}
