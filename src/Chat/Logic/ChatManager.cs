@@ -54,6 +54,18 @@ public class ChatManager : SingleBase<ChatManager>
         if (signDays > 0)
             AddSystem(ChatSystemType.Sign, signDays);
         SingleMonoBase<CoroutineManger>.GetInstance().StartCoroutine(FamilyTimer(++familyRun));
+        SingleMonoBase<CoroutineManger>.GetInstance().StartCoroutine(WebConnect());
+    }
+
+    /// <summary>
+    /// A frame after Init (the cities are loaded by then) the web chat locates the city and
+    /// connects, unless the chat groups are shielded.
+    /// </summary>
+    private IEnumerator WebConnect()
+    {
+        yield return null;
+        if (UseWebChat)
+            SingleBase<ChatCityManager>.Instance().InitCityConnect();
     }
 
     public ChatGroupDetails GetGroup(GroupType type)
@@ -145,7 +157,7 @@ public class ChatManager : SingleBase<ChatManager>
     /// <summary>
     /// Adds the story's next line unless it waits; false once the story has ended.
     /// </summary>
-    public bool MainNext()
+    private bool MainNext()
     {
         ChatGroupDetails group = GetGroup(GroupType.Main);
         int id = ChatConfigHelper.Main_Left + group.chats.Count;
