@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Text.RegularExpressions;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -36,3 +37,38 @@ public static class GameRun
         return output;
     }
 }
+
+// A player who looks before tapping: the candidate tiles are shuffled, so a word is found on screen first.
+public class GamePlayer : IDisposable
+{
+    readonly Process _p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\" --data \"" + GameRun.NewData() + "\"")
+    { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
+
+    public GamePlayer(params string[] commands)
+    {
+        _p.BeginErrorReadLine();
+        Do(commands);
+    }
+
+    public string Do(params string[] commands)
+    {
+        _p.StandardInput.WriteLine(string.Join("\n", commands) + "\nseen");
+        string all = "", line;
+        while ((line = _p.StandardOutput.ReadLine()) != null && line != "unknown command: seen")
+            all += line + "\n";
+        return all;
+    }
+
+    public void Pick(params string[] words)
+    {
+        foreach (string w in words)
+            Do("click Battle/answerList/" + Regex.Match(Do("dump"), @"answerList/(\d+)/word: " + w).Groups[1].Value);
+    }
+
+    public void Dispose()
+    {
+        _p.StandardInput.WriteLine("quit");
+        _p.WaitForExit(60000);
+    }
+}
+

@@ -66,6 +66,11 @@ namespace FairyGUI
                         list.ClickItem(o);
                 }
             }
+            catch (System.Exception e)
+            {
+                // As in Unity, a handler's exception is logged and the player goes on.
+                UnityEngine.Debug.LogException(e);
+            }
             finally
             {
                 Stage.isTouchOnUI = false;
