@@ -78,7 +78,7 @@ public class FUIWindow_ChatTipsVO : FUIWindowBase
 
     private void Close()
     {
-        FUIPopupManager.Close(this, false);
+        FUIPopupManager.Close(this);
     }
 
     public static FUIWindowBase CreateWindow()

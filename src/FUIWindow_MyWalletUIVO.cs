@@ -284,12 +284,6 @@ public class FUIWindow_MyWalletUIVO : FUIWindowBase
                     Statistics.TixianSucceed(_selectItem.Po.money);
                     _selectItem.SubNum();
                     _selectItem.RefreshUI();
-                    // When the row becomes locked after its count drops, the selection is cleared
-                    // so the same amount cannot be requested again.
-                    if (_selectItem.isLock)
-                    {
-                        SetSelect(null);
-                    }
                     SingleBase<RedPackManager>.Instance().PushUIWithdrawMonty(_selectItem.Po.money);
                     ChatSendUtil.SendCityHongbao();
 
@@ -303,6 +297,12 @@ public class FUIWindow_MyWalletUIVO : FUIWindowBase
                             UserDataManager.User.isOpenComment = true;
                             UserDataManager.SaveUser();
                         }
+                    }
+                    // When the row becomes locked after its count drops, the selection is cleared
+                    // so the same amount cannot be requested again.
+                    if (_selectItem.isLock)
+                    {
+                        SetSelect(null);
                     }
                 }
             }

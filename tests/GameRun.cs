@@ -18,6 +18,9 @@ public static class GameRun
         return dir;
     }
 
+    /// <summary>Standard error of the last Play (Debug.Log, the stand-ins' notes).</summary>
+    public static string Log;
+
     public static string Play(string data, params string[] commands)
     {
         var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\" --data \"" + data + "\"")
@@ -27,13 +30,16 @@ public static class GameRun
             RedirectStandardError = true,
         };
         using Process process = Process.Start(info);
-        process.ErrorDataReceived += (s, e) => { };
+        var log = new System.Text.StringBuilder();
+        process.ErrorDataReceived += (s, e) => { lock (log) log.AppendLine(e.Data); };
         process.BeginErrorReadLine();
         process.StandardInput.WriteLine(string.Join("\n", commands));
         process.StandardInput.WriteLine("quit");
         process.StandardInput.Close();
         string output = process.StandardOutput.ReadToEnd();
         Assert.True(process.WaitForExit(120000), "the game did not stop");
+        process.WaitForExit();
+        Log = log.ToString();
         return output;
     }
 }

@@ -1,7 +1,4 @@
-using System.Diagnostics;
-using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using Xunit;
 
 public class HomeTests
@@ -81,33 +78,17 @@ public class HomeTests
         Assert.DoesNotContain("Tanc_", dumps[3]);
     }
 
-    // The exam's answers come shuffled: a player reads them off the dump, so this one talks to the game.
     [Fact]
     public void PassedExamPlaysTheLetterAndTheNextHeroComes()
     {
-        var info = new ProcessStartInfo("dotnet", "\"" + Path.Combine(System.AppContext.BaseDirectory, "Host.dll") + "\" --data \"" + GameRun.NewData() + "\"")
-            { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-        using Process game = Process.Start(info);
-        game.ErrorDataReceived += (s, e) => { };
-        game.BeginErrorReadLine();
-        string Play(params string[] commands)
-        {
-            game.StandardInput.WriteLine(string.Join("\n", commands) + "\nclick END");
-            string output = "", line;
-            while ((line = game.StandardOutput.ReadLine()) != null && line != "not found: END")
-                output += line + "\n";
-            return output;
-        }
-        string exam = Play(AtLevel(6, GetTeacher.Concat(new[] { "click HomeUI/btn_build", "wait 3", "click HomeUI/btn_kaoshi", "wait 1",
-            "dump", "click Tanc_Text/com/Btn_start", "wait 2", "dump" }).ToArray()));
-        Assert.Contains("Tanc_Text/com/Text_exam: 童试\n", exam);
-        string[] taps = "语好圆新异".Select(w => "click Battle/answerList/" + Regex.Match(exam, "answerList/(\\d)/word: " + w).Groups[1].Value).ToArray();
-        string[] dumps = Play(taps.Concat(new[] { "wait 3", "click Tanc_Win/Btn_home", "wait 1", "dump", "wait 5", "dump" }).ToArray()).Split("TestAdUI\n");
-        game.StandardInput.WriteLine("quit");
+        using GamePlayer game = new GamePlayer(AtLevel(6, GetTeacher.Concat(new[] { "click HomeUI/btn_build", "wait 3" }).ToArray()));
+        Assert.Contains("Tanc_Text/com/Text_exam: 童试\n", game.Do("click HomeUI/btn_kaoshi", "wait 1", "dump"));
+        game.Do("click Tanc_Text/com/Btn_start", "wait 2");
+        game.Pick("语", "好", "圆", "新", "异");
+        string[] dumps = game.Do("wait 3", "click Tanc_Win/Btn_home", "wait 1", "dump", "wait 5", "dump").Split("TestAdUI\n");
         Assert.Contains("HomeUI/Letter_effect/letter: 录取通知书\n", dumps[1]);
         Assert.Contains("HomeUI/com_school/loader: 小书童\n", dumps[1]);
         Assert.DoesNotContain("Letter_effect", dumps[2]);
         Assert.Contains("HomeUI/com_school/loader: 童生\n", dumps[2]);
-        Assert.True(game.WaitForExit(60000));
     }
 }

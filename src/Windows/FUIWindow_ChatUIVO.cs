@@ -122,6 +122,8 @@ public class FUIWindow_ChatUIVO : FUIWindowBase
     void Back()
     {
         FUIPopupManager.Close(this);
+        // A talk reopened at the start has no chat list under it.
+        FUIManager.ShowIF(FUIInterfaceId.Chat);
     }
 
     public override void DisposeWindow()

@@ -28,6 +28,8 @@ public class FUIWindow_GuoguanhongbaoUIVO : FUIWindowBase
         openSuccess = par[1] as Action;
         cancel = par[2] as Action;
         int user = (int)par[3];
+        ADDataManager.RED_PACKAGE_SHOW_NATIVE_COUNT++;
+        ADDataManager.RED_PACKAGE_SHOW_INSTER_COUNT++;
 
         string name = user >= 0 ? ChatMsgHelper.UserPoName(user) : "";
         _fui.m_com.m_name.text = name == "" ? "过关红包" : name + "的红包";

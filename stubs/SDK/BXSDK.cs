@@ -14,7 +14,13 @@ public static class BXSDK
         Debug.Log("[SDK] login, version " + version);
         bool ok = SdkSettings.GetInt("stub", "login", 1) == 1;
         BXUserInfo info = ok ? TeldanexRedPacketManager.Instance.SignIn() : null;
-        Engine.Post(() => callback(ok ? 1 : 0, ok ? "登录成功" : "未登录", info));
+        Engine.Post(() =>
+        {
+            callback(ok ? 1 : 0, ok ? "登录成功" : "未登录", info);
+            // The red-packet service announces its user, so balances are redrawn.
+            if (ok)
+                NotificationCenter.DefaultCenter().PostNotification("redpack_NOTIF_REFRESH_USER");
+        });
     }
 
     /// <summary>Online parameters are read from the settings file; the reply comes next frame.</summary>

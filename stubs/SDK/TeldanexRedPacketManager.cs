@@ -260,8 +260,8 @@ public class TeldanexRedPacketManager : MonoBehaviour
         Save();
         Debug.Log("[redpacket server] withdraw " + option.money);
         User.amount = _state.amount;
-        WthdrawRecord.Add(record);
-        Engine.Post(() => callback(1, "提现成功，请注意查收"));
+        // The record list is fetched again after the answer: the answer's callback still sees the old list.
+        Engine.Post(() => { callback(1, "提现成功，请注意查收"); WthdrawRecord.Add(record); });
     }
 
     /// <summary>Binds the WeChat name of the setting stub.wechat_name to the account.</summary>
