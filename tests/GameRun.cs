@@ -47,11 +47,15 @@ public static class GameRun
 // A player who looks before tapping: the candidate tiles are shuffled, so a word is found on screen first.
 public class GamePlayer : IDisposable
 {
-    readonly Process _p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\" --data \"" + GameRun.NewData() + "\"")
-    { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
+    readonly Process _p;
 
-    public GamePlayer(params string[] commands)
+    public GamePlayer(params string[] commands) : this(GameRun.NewData(), commands) { }
+
+    // Plays on the given data folder (a second start of the same save).
+    public GamePlayer(string data, string[] commands)
     {
+        _p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\" --data \"" + data + "\"")
+        { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
         _p.BeginErrorReadLine();
         Do(commands);
     }

@@ -1,51 +1,8 @@
-using System;
-using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Text;
-using System.Text.RegularExpressions;
 using Xunit;
 
 public class TutorialTests
 {
-    // The start command fed a batch at a time (a level shuffles its candidates, so the player reads
-    // before tapping); the unknown command "mark" ends each batch's output.
-    sealed class Session : IDisposable
-    {
-        readonly Process p;
-
-        public Session(string data)
-        {
-            p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\" --data \"" + data + "\"")
-                { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
-            p.ErrorDataReceived += (s, e) => { };
-            p.BeginErrorReadLine();
-        }
-
-        public string Do(params string[] commands)
-        {
-            p.StandardInput.WriteLine(string.Join("\n", commands) + "\nmark");
-            var output = new StringBuilder();
-            for (string line; (line = p.StandardOutput.ReadLine()) != null && line != "unknown command: mark";)
-                output.Append(line).Append('\n');
-            return output.ToString();
-        }
-
-        // Taps the candidates holding these words, in the order the blank cells get selected.
-        public string Solve(string words)
-        {
-            string dump = Do("dump");
-            return Do(words.Select(w => "click Battle/answerList/" + Regex.Match(dump, @"answerList/(\d+)/word: " + w).Groups[1].Value)
-                .Concat(new[] { "wait 2", "dump" }).ToArray());
-        }
-
-        public void Dispose()
-        {
-            p.StandardInput.WriteLine("quit");
-            Assert.True(p.WaitForExit(60000));
-        }
-    }
-
     static string Save(int step)
     {
         string data = GameRun.NewData();
@@ -57,13 +14,14 @@ public class TutorialTests
     public void LevelSixLeadsThroughRedPacketLinkAndLevelBackToTheChat()
     {
         string data = GameRun.NewData(), o;
-        using (var s = new Session(data))
+        using (var s = new GamePlayer(data, new[] { "wait 3" }))
         {
-            o = s.Do("wait 3", "dump");
+            o = s.Do("dump");
             Assert.Contains("HomeUI/btn_dati: 答题", o);
             Assert.DoesNotContain("BottomUI", o);
             s.Do("click HomeUI/com_level", "input GMUI/input goto=6\\n", "wait 1");
-            Assert.Contains("jiesuan/Btn_next", s.Solve("以五车良苦"));
+            s.Pick("以", "五", "车", "良", "苦");
+            Assert.Contains("jiesuan/Btn_next", s.Do("wait 2", "dump"));
             Assert.Contains("SoleDialogPopupUI/test: 您已经开启了主线任务，去体验一下吧！", s.Do("click jiesuan/Btn_next", "wait 1", "dump"));
             o = s.Do("click SoleDialogPopupUI/btn_enter", "wait 10", "dump");
             Assert.Contains("BottomUI/btn01: 消息", o);
@@ -76,15 +34,16 @@ public class TutorialTests
             Assert.Contains("ChatUI/TalkField/list/4/Text/text: 谢谢王老师！", o);
         }
         // Quit after the red packet: the next start opens the main group, where the help link arrives.
-        using (var s = new Session(data))
+        using (var s = new GamePlayer(data, new[] { "wait 3" }))
         {
-            o = s.Do("wait 3", "dump");
+            o = s.Do("dump");
             Assert.Contains("ChatUI/TalkField/list/3/Hongbao/text2: 已领取", o);
             Assert.DoesNotContain("Link", o);
             Assert.Contains("ChatMain/group/0/title: 成语学堂", s.Do("click ChatUI/Title/btn_back", "wait 1", "dump"));
             Assert.Contains("ChatUI/TalkField/list/6/Link/guide", s.Do("click ChatMain/group/0", "wait 15", "dump"));
             Assert.Contains("Battle/level: 求助关卡", s.Do("click ChatUI/TalkField/list/6/Link/click", "wait 1", "dump"));
-            Assert.Contains("Tanc_Over/guide/tip: 点击返回", s.Solve("到成就言"));
+            s.Pick("到", "成", "就", "言");
+            Assert.Contains("Tanc_Over/guide/tip: 点击返回", s.Do("wait 2", "dump"));
             o = s.Do("click Tanc_Over/Btn_home", "wait 1", "dump");
             Assert.Contains("ChatMain/group/0/title: 成语学堂", o);
             Assert.DoesNotContain("ChatUI", o);

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using System.Threading.Tasks;
 using Servers;
 using UnityEngine;
@@ -16,6 +17,8 @@ public class WebChatTests : IDisposable
 
     public WebChatTests()
     {
+        // The waits for the games block pool threads the in-process servers need.
+        ThreadPool.SetMinThreads(8, 8);
         chat = ChatServer.Start(chatPort);
         geo = GeocodeServer.Start(geoPort);
     }
@@ -68,7 +71,6 @@ public class WebChatTests : IDisposable
         string output = GameRun.Play(data, Ready, City, Emoji, Say + "来赌博\\n", "wait 1", "dump",
             "click ChatUI/Title/btn_back", "click ChatMain/btn_tixian", "click MyWalletUI/com/list/0", "click MyWalletUI/com/Btn_lingqu",
             "wait 5", "click MyWalletUI/com/Btn_guanbi", City, "wait 5", "dump");
-        File.WriteAllText("/tmp/w9/dbg" + chatPort + ".txt", output);
         Assert.Contains("AutoCloseTipUI/text: 消息发送失败，可能包含敏感词汇", output);
         Assert.Contains(Talk + "0/Emoji", output);
         Assert.Contains(Talk + "1/Hongbao\n", output);
@@ -107,7 +109,7 @@ public class WebChatTests : IDisposable
         for (int i = 0; i < 100 && !done(); i++)
         {
             Engine.Run(0.1f);
-            System.Threading.Thread.Sleep(30);
+            Thread.Sleep(30);
         }
     }
 

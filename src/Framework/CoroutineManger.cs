@@ -1,7 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Runs coroutines for code that has no MonoBehaviour of its own; also watches the back key.
+/// Runs coroutines for code that has no MonoBehaviour of its own; also watches the back key and
+/// saves the player when the app goes to the background.
 /// </summary>
 public class CoroutineManger : SingleMonoBase<CoroutineManger>
 {
@@ -10,6 +11,14 @@ public class CoroutineManger : SingleMonoBase<CoroutineManger>
         if (Input.GetKeyDown(KeyCode.Escape))
         {
             FUIManager.PressBack();
+        }
+    }
+
+    void OnApplicationPause(bool pause)
+    {
+        if (pause)
+        {
+            UserDataManager.SaveUser();
         }
     }
 }

@@ -369,8 +369,6 @@ namespace FairyGUI
         }
     }
 
-    public delegate void ListItemRenderer(int index, GObject item);
-
     public class GList : GComponent
     {
         readonly Dictionary<string, Queue<GObject>> _pool = new Dictionary<string, Queue<GObject>>();
@@ -378,7 +376,6 @@ namespace FairyGUI
         EventListener _onClickItem;
 
         public string defaultItem;
-        public ListItemRenderer itemRenderer;
         public ScrollPane scrollPane { get; }
 
         public GList()
@@ -400,25 +397,6 @@ namespace FairyGUI
                 for (int i = 0; i < _children.Count; i++)
                     if (_children[i] is GButton button)
                         button.selected = i == value;
-            }
-        }
-
-        public int numItems
-        {
-            get { return _children.Count; }
-            set
-            {
-                int cnt = _children.Count;
-                if (value > cnt)
-                {
-                    for (int i = cnt; i < value; i++)
-                        AddItemFromPool();
-                }
-                else
-                    RemoveChildrenToPool(value, cnt);
-                if (itemRenderer != null)
-                    for (int i = 0; i < value; i++)
-                        itemRenderer(i, GetChildAt(i));
             }
         }
 

@@ -33,7 +33,6 @@ namespace FairyGUI
         bool _started;
         GTweenCallback _onStart;
         GTweenCallback1 _onUpdate;
-        GTweenCallback _onComplete;
         internal Action<float> setter;
 
         public TweenValue value { get; } = new TweenValue();
@@ -65,12 +64,6 @@ namespace FairyGUI
             return this;
         }
 
-        public GTweener OnComplete(GTweenCallback callback)
-        {
-            _onComplete = callback;
-            return this;
-        }
-
         internal void Tick(float dt)
         {
             _elapsed += dt;
@@ -94,8 +87,6 @@ namespace FairyGUI
             if (t >= 1)
             {
                 StageEngine.tweens.Remove(this);
-                if (_onComplete != null)
-                    _onComplete();
             }
         }
     }

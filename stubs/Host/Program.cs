@@ -18,5 +18,7 @@ internal static class Program
             if (output.Length > 0)
                 Console.WriteLine(output.TrimEnd('\n'));
         }
+        // A phone app goes to the background before it is closed.
+        UnityEngine.Engine.Pause(true);
     }
 }
