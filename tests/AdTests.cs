@@ -8,11 +8,7 @@ public class AdTests
     // level > 0: a save at that level, tutorial done (starts on ChatMain).
     static string Data(string settings, int level = 0)
     {
-        string data = GameRun.NewData();
-        File.WriteAllText(Path.Combine(data, "settings.json"), settings);
-        if (level > 0)
-            File.WriteAllText(Path.Combine(data, "prefs.json"), "{\"UserData\":\"{\\\"level\\\":" + level + "}\",\"TutorialData\":\"{\\\"level\\\":8}\"}");
-        return data;
+        return GameRun.Saved(level, settings: settings);
     }
 
     static OnlineParamManager Online(string settings)

@@ -18,6 +18,20 @@ public static class GameRun
         return dir;
     }
 
+    /// <summary>
+    /// A data folder with a save at that level (0: none) and tutorial step (8: done), and the settings given.
+    /// </summary>
+    public static string Saved(int level, int step = 8, string settings = null)
+    {
+        string data = NewData();
+        if (level > 0)
+            File.WriteAllText(Path.Combine(data, "prefs.json"), "{\"UserData\":\"{\\\"level\\\":" + level
+                + "}\",\"TutorialData\":\"{\\\"level\\\":" + step + ",\\\"money\\\":5000}\"}");
+        if (settings != null)
+            File.WriteAllText(Path.Combine(data, "settings.json"), settings);
+        return data;
+    }
+
     /// <summary>Standard error of the last Play (Debug.Log, the stand-ins' notes).</summary>
     public static string Log;
 

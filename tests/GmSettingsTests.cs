@@ -8,9 +8,7 @@ public class GmSettingsTests
     // A player at level 7 with the tutorial done: the game starts on ChatMain with the bottom tabs.
     static string PassedSave()
     {
-        string data = GameRun.NewData();
-        File.WriteAllText(Path.Combine(data, "prefs.json"), "{\"UserData\":\"{\\\"level\\\":7}\",\"TutorialData\":\"{\\\"level\\\":8}\"}");
-        return data;
+        return GameRun.Saved(7);
     }
 
     [Fact]

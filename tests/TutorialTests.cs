@@ -5,9 +5,7 @@ public class TutorialTests
 {
     static string Save(int step)
     {
-        string data = GameRun.NewData();
-        File.WriteAllText(Path.Combine(data, "prefs.json"), "{\"UserData\":\"{\\\"level\\\":7}\",\"TutorialData\":\"{\\\"level\\\":" + step + ",\\\"money\\\":5000}\"}");
-        return data;
+        return GameRun.Saved(7, step);
     }
 
     [Fact]

@@ -46,11 +46,8 @@ public class WebChatTests : IDisposable
     // A player past the tutorial (the game starts on ChatMain), pointed at this test's servers.
     string Data(string stub = "")
     {
-        string data = GameRun.NewData();
-        File.WriteAllText(Path.Combine(data, "prefs.json"), "{\"UserData\":\"{\\\"level\\\":7}\",\"TutorialData\":\"{\\\"level\\\":8}\"}");
-        File.WriteAllText(Path.Combine(data, "settings.json"), "{\"param\":{\"CHAT_SERVER\":\"ws://127.0.0.1:" + chatPort
+        return GameRun.Saved(7, settings: "{\"param\":{\"CHAT_SERVER\":\"ws://127.0.0.1:" + chatPort
             + "\",\"GEOCODE_URL\":\"http://127.0.0.1:" + geoPort + "/regeo\"},\"stub\":{" + stub + "}}");
-        return data;
     }
 
     [Fact]
