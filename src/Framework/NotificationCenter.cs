@@ -3,12 +3,10 @@ using System.Collections.Generic;
 
 public class Notification
 {
-    public string name;
     public object Object;
 
-    public Notification(string name, object obj)
+    public Notification(object obj)
     {
-        this.name = name;
         this.Object = obj;
     }
 }
@@ -57,7 +55,7 @@ public class NotificationCenter
 
     public void PostNotification(string name, object obj = null)
     {
-        Notification notif = new Notification(name, obj);
+        Notification notif = new Notification(obj);
         // Observers removed by an earlier callback of this post are skipped.
         foreach (Observer o in _observers.FindAll(x => x.name == name))
         {

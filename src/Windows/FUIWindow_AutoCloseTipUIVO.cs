@@ -10,10 +10,6 @@ public class FUIWindow_AutoCloseTipUIVO : FUIWindowBase
 {
     protected UI_AutoCloseTipUI _fui;
 
-    public override void InitOnAwake()
-    {
-    }
-
     public override void ReStart()
     {
         _fui.m_text.text = (string)param;

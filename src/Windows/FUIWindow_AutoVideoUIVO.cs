@@ -6,16 +6,6 @@ using Game;
 /// </summary>
 public class FUIWindow_AutoVideoUIVO : FUIWindowBase
 {
-    protected UI_AutoVideoUI _fui;
-
-    public override void InitOnAwake()
-    {
-    }
-
-    public override void ReStart()
-    {
-    }
-
     public static FUIWindowBase CreateWindow()
     {
         UIPackage.AddPackage("UI/Game");
@@ -25,11 +15,5 @@ public class FUIWindow_AutoVideoUIVO : FUIWindowBase
         FUIWindow_AutoVideoUIVO fvo = new FUIWindow_AutoVideoUIVO();
         fvo.SetWindow(fui);
         return fvo;
-    }
-
-    public override void SetWindow(GComponent window)
-    {
-        base.SetWindow(window);
-        _fui = (UI_AutoVideoUI)window;
     }
 }

@@ -6,16 +6,6 @@ using AllGlobal;
 /// </summary>
 public class FUIWindow_WaitUIVO : FUIWindowBase
 {
-    protected UI_WaitUI _fui;
-
-    public override void InitOnAwake()
-    {
-    }
-
-    public override void ReStart()
-    {
-    }
-
     public static FUIWindowBase CreateWindow()
     {
         UIPackage.AddPackage("UI/AllGlobal");
@@ -25,11 +15,5 @@ public class FUIWindow_WaitUIVO : FUIWindowBase
         FUIWindow_WaitUIVO fvo = new FUIWindow_WaitUIVO();
         fvo.SetWindow(fui);
         return fvo;
-    }
-
-    public override void SetWindow(GComponent window)
-    {
-        base.SetWindow(window);
-        _fui = (UI_WaitUI)window;
     }
 }

@@ -9,18 +9,10 @@ using Newtonsoft.Json.Serialization;
 
 namespace UnityEngine
 {
-    public enum RuntimePlatform
-    {
-        Android = 11
-    }
-
     public static class Application
     {
         public static string persistentDataPath { get; internal set; } = Path.GetFullPath("save");
         public static string streamingAssetsPath => Path.Combine(persistentDataPath, "StreamingAssets");
-        public static RuntimePlatform platform => RuntimePlatform.Android;
-        public static bool isEditor => false;
-        public static string version => "1.0.0";
 
         public static void Quit()
         {

@@ -5,12 +5,8 @@ namespace UnityEngine
 {
     public static class Time
     {
-        public static float timeScale = 1;
-        public static float time => (float)Engine.scaledTime;
-        public static float deltaTime => Engine.FrameTime * timeScale;
-        public static float unscaledDeltaTime => Engine.FrameTime;
+        public static float deltaTime => Engine.FrameTime;
         public static float realtimeSinceStartup => (float)Engine.elapsed;
-        public static int frameCount => Engine.frameCount;
     }
 
     public static class Debug
@@ -74,15 +70,11 @@ namespace UnityEngine
         public static Vector2Int zero => new Vector2Int(0, 0);
     }
 
+    // Nothing reads a position, scale or rotation back: the value types only take their values.
     public struct Vector3
     {
-        public float x, y, z;
-
         public Vector3(float x, float y, float z)
         {
-            this.x = x;
-            this.y = y;
-            this.z = z;
         }
 
         public static Vector3 zero => new Vector3(0, 0, 0);
@@ -90,27 +82,15 @@ namespace UnityEngine
 
     public struct Quaternion
     {
-        public float x, y, z, w;
-
         public Quaternion(float x, float y, float z, float w)
         {
-            this.x = x;
-            this.y = y;
-            this.z = z;
-            this.w = w;
         }
     }
 
     public struct Color
     {
-        public float r, g, b, a;
-
-        public Color(float r, float g, float b, float a = 1)
+        public Color(float r, float g, float b, float a)
         {
-            this.r = r;
-            this.g = g;
-            this.b = b;
-            this.a = a;
         }
 
         public static Color white => new Color(1, 1, 1, 1);

@@ -1,15 +1,10 @@
 // Stand-in for Unity's engine: coroutines and what they yield.
 using System;
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public class YieldInstruction
-    {
-    }
-
-    public sealed class WaitForSeconds : YieldInstruction
+    public sealed class WaitForSeconds
     {
         internal readonly float seconds;
 
@@ -19,36 +14,28 @@ namespace UnityEngine
         }
     }
 
-    public sealed class WaitForEndOfFrame : YieldInstruction
-    {
-    }
-
-    public class AsyncOperation : YieldInstruction
+    public class AsyncOperation
     {
         public bool isDone { get; internal set; }
     }
 
-    public sealed class Coroutine : YieldInstruction
+    public sealed class Coroutine
     {
         internal readonly MonoBehaviour owner;
         internal readonly IEnumerator root;
-        readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal bool done;
         int waitFrame;
         double resumeAt;
-        bool endOfFrame;
-        Coroutine waitCoroutine;
         AsyncOperation waitOperation;
 
         internal Coroutine(MonoBehaviour owner, IEnumerator routine)
         {
             this.owner = owner;
             root = routine;
-            stack.Push(routine);
         }
 
-        // Whether the coroutine resumes now: in the frame's coroutine pass, or at the end of the frame.
-        internal bool Ready(bool atEndOfFrame)
+        // Whether the coroutine resumes now, in the frame's coroutine pass.
+        internal bool Ready()
         {
             if (done)
                 return false;
@@ -57,13 +44,7 @@ namespace UnityEngine
                 done = true;
                 return false;
             }
-            if (endOfFrame != atEndOfFrame)
-                return false;
-            if (endOfFrame)
-                return true;
-            if (Engine.frameCount <= waitFrame || Engine.scaledTime < resumeAt - 1e-5)
-                return false;
-            if (waitCoroutine != null && !waitCoroutine.done)
+            if (Engine.frameCount <= waitFrame || Engine.elapsed < resumeAt - 1e-5)
                 return false;
             return waitOperation == null || waitOperation.isDone;
         }
@@ -72,45 +53,28 @@ namespace UnityEngine
         {
             waitFrame = Engine.frameCount;
             resumeAt = 0;
-            endOfFrame = false;
-            waitCoroutine = null;
             waitOperation = null;
-            while (!done)
+            bool moved;
+            try
             {
-                IEnumerator top = stack.Peek();
-                bool moved;
-                try
-                {
-                    moved = top.MoveNext();
-                }
-                catch (Exception e)
-                {
-                    Debug.LogException(e);
-                    done = true;
-                    return;
-                }
-                if (!moved)
-                {
-                    stack.Pop();
-                    done = stack.Count == 0;
-                    continue;
-                }
-                object y = top.Current;
-                if (y is IEnumerator nested)
-                {
-                    stack.Push(nested);
-                    continue;
-                }
-                if (y is WaitForSeconds w)
-                    resumeAt = Engine.scaledTime + w.seconds;
-                else if (y is WaitForEndOfFrame)
-                    endOfFrame = true;
-                else if (y is Coroutine c)
-                    waitCoroutine = c;
-                else if (y is AsyncOperation op)
-                    waitOperation = op;
+                moved = root.MoveNext();
+            }
+            catch (Exception e)
+            {
+                Debug.LogException(e);
+                done = true;
                 return;
             }
+            if (!moved)
+            {
+                done = true;
+                return;
+            }
+            object y = root.Current;
+            if (y is WaitForSeconds w)
+                resumeAt = Engine.elapsed + w.seconds;
+            else if (y is AsyncOperation op)
+                waitOperation = op;
         }
     }
 }

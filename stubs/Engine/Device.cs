@@ -1,30 +1,29 @@
 // Stand-in for Unity's engine: Animator and the Android bridge (a device with no notch).
 namespace UnityEngine
 {
-    public class Animator : Behaviour
+    public class Animator : Component
     {
-        public RuntimeAnimatorController runtimeAnimatorController { get; set; } = new RuntimeAnimatorController();
+        public RuntimeAnimatorController runtimeAnimatorController { get; } = new RuntimeAnimatorController();
 
-        // The name of the state last played.
-        public string state { get; private set; }
-
-        public void Play(string stateName) => state = stateName;
+        public void Play(string stateName)
+        {
+        }
     }
 
     public class RuntimeAnimatorController : Object
     {
-        public AnimationClip[] animationClips { get; set; } = new AnimationClip[0];
+        public AnimationClip[] animationClips { get; } = new AnimationClip[0];
     }
 
     public class AnimationClip : Object
     {
-        public float length { get; set; }
+        public float length { get; }
     }
 
     // No Java here: every call answers the type's default (no notch: height 0; no activity).
     public class AndroidJavaObject
     {
-        public AndroidJavaObject(string className, params object[] args)
+        public AndroidJavaObject(string className)
         {
         }
 

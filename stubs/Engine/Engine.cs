@@ -1,7 +1,6 @@
 // Stand-in for Unity's engine: the frame loop and virtual clock that Unity's player runs
 // (not a Unity API; the host program and the tests drive it).
 using System;
-using System.Collections;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.IO;
@@ -13,12 +12,9 @@ namespace UnityEngine
     public static class Engine
     {
         public const float FrameTime = 1f / 30f;
-        public static TimeSpan ClockOffset;
-        public static int FrameSleepMs = 2;
         public static bool QuitRequested;
 
         internal static double elapsed;
-        internal static double scaledTime;
         internal static int frameCount;
         internal static DateTime startReal = DateTime.Now;
         internal static readonly List<MonoBehaviour> behaviours = new List<MonoBehaviour>();
@@ -26,7 +22,7 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static ConcurrentQueue<Action> posted = new ConcurrentQueue<Action>();
 
-        public static DateTime Now => startReal + TimeSpan.FromSeconds(elapsed) + ClockOffset;
+        public static DateTime Now => startReal + TimeSpan.FromSeconds(elapsed);
 
         public static void Reset(string dataPath)
         {
@@ -41,11 +37,8 @@ namespace UnityEngine
             coroutines.Clear();
             posted = new ConcurrentQueue<Action>();
             elapsed = 0;
-            scaledTime = 0;
             frameCount = 0;
-            Time.timeScale = 1;
             startReal = DateTime.Now;
-            ClockOffset = TimeSpan.Zero;
             QuitRequested = false;
             Input.Reset();
             Directory.CreateDirectory(dataPath);
@@ -81,7 +74,6 @@ namespace UnityEngine
         {
             frameCount++;
             elapsed += FrameTime;
-            scaledTime += FrameTime * Time.timeScale;
             Input.BeginFrame();
 
             int n = posted.Count;
@@ -94,8 +86,7 @@ namespace UnityEngine
                 if (!b.started && b.Live)
                 {
                     b.started = true;
-                    if (Message(b, "Start") is IEnumerator routine)
-                        b.StartCoroutine(routine);
+                    Message(b, "Start");
                 }
             }
             foreach (MonoBehaviour b in list)
@@ -103,23 +94,14 @@ namespace UnityEngine
                     Message(b, "Update");
 
             foreach (Coroutine c in coroutines.ToArray())
-                if (c.Ready(false))
-                    c.Step();
-
-            foreach (MonoBehaviour b in list)
-                if (b.started && b.Live)
-                    Message(b, "LateUpdate");
-
-            foreach (Coroutine c in coroutines.ToArray())
-                if (c.Ready(true))
+                if (c.Ready())
                     c.Step();
 
             coroutines.RemoveAll(c => c.done);
             behaviours.RemoveAll(b => b.destroyed);
             objects.RemoveAll(o => o.destroyed);
             Input.EndFrame();
-            if (FrameSleepMs > 0)
-                Thread.Sleep(FrameSleepMs);
+            Thread.Sleep(2);
         }
 
         static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();

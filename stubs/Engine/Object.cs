@@ -34,10 +34,6 @@ namespace UnityEngine
         {
             if (obj is GameObject go)
                 go.DestroyTree();
-            else if (obj is Component c && !(c is Transform))
-                c.Remove();
-            else if (obj != null && !(obj is Transform))
-                obj.destroyed = true;
         }
 
         // No scene is ever unloaded (SceneManager.LoadScene only notes the load), so every object lives on.
@@ -60,8 +56,6 @@ namespace UnityEngine
             components.Add(transform);
             Engine.objects.Add(this);
         }
-
-        public bool activeSelf => active;
 
         public bool activeInHierarchy => active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy);
 
@@ -133,16 +127,12 @@ namespace UnityEngine
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
-        public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
-
         internal void Remove()
         {
             if (destroyed)
                 return;
             destroyed = true;
             gameObject.components.Remove(this);
-            if (this is MonoBehaviour b)
-                Engine.Message(b, "OnDestroy");
         }
     }
 
@@ -152,9 +142,9 @@ namespace UnityEngine
         Transform parentTransform;
 
         public Vector3 localPosition;
-        public Vector3 localScale = new Vector3(1, 1, 1);
+        public Vector3 localScale;
         public Vector3 localEulerAngles;
-        public Quaternion localRotation = new Quaternion(0, 0, 0, 1);
+        public Quaternion localRotation;
 
         public Transform parent
         {
@@ -168,16 +158,11 @@ namespace UnityEngine
         }
     }
 
-    public class Behaviour : Component
-    {
-        public bool enabled { get; set; } = true;
-    }
-
-    public class MonoBehaviour : Behaviour
+    public class MonoBehaviour : Component
     {
         internal bool started;
 
-        internal bool Live => !destroyed && enabled && gameObject.activeInHierarchy;
+        internal bool Live => !destroyed && gameObject.activeInHierarchy;
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -194,17 +179,5 @@ namespace UnityEngine
                     c.done = true;
         }
 
-        public void StopCoroutine(Coroutine routine)
-        {
-            if (routine != null && routine.owner == this)
-                routine.done = true;
-        }
-
-        public void StopAllCoroutines()
-        {
-            foreach (Coroutine c in Engine.coroutines)
-                if (c.owner == this)
-                    c.done = true;
-        }
     }
 }

@@ -9,7 +9,6 @@ namespace FairyGUI
     {
         readonly GComponent _owner;
         int _selectedIndex;
-        EventListener _onChanged;
 
         public string name;
         public int pageCount { get; private set; }
@@ -22,20 +21,13 @@ namespace FairyGUI
             _selectedIndex = xml.GetAttributeInt("selected", 0);
         }
 
-        public EventListener onChanged
-        {
-            get { return _onChanged ?? (_onChanged = new EventListener(this, "onChanged")); }
-        }
-
         public int selectedIndex
         {
             get { return _selectedIndex; }
             set
             {
-                if (_selectedIndex == value)
-                    return;
-                SetSelectedIndex(value);
-                onChanged.Call();
+                if (_selectedIndex != value)
+                    SetSelectedIndex(value);
             }
         }
 
@@ -48,70 +40,49 @@ namespace FairyGUI
         }
     }
 
-    public delegate void PlayCompleteCallback();
-
     public class Transition
     {
         readonly float _duration;
         float _elapsed;
-        PlayCompleteCallback _onComplete;
 
-        public string name;
         public bool playing { get; private set; }
 
-        internal Transition(GComponent owner, XML xml)
+        internal Transition(XML xml)
         {
-            name = xml.GetAttribute("name", string.Empty);
             _duration = xml.GetAttributeFloat("duration", 0);
         }
 
         public void Play()
         {
-            Play(null);
-        }
-
-        public void Play(PlayCompleteCallback onComplete)
-        {
-            if (playing)
-                Stop(true, true);
+            Stop();
             playing = true;
             _elapsed = 0;
-            _onComplete = onComplete;
             if (_duration <= 0)
             {
-                Complete(true);
+                Complete();
                 return;
             }
             GRoot root = GRoot.inst;
             StageEngine.transitions.Add(this);
         }
 
-        public void Stop()
-        {
-            Stop(true, false);
-        }
-
-        public void Stop(bool setToComplete, bool processCallback)
+        internal void Stop()
         {
             if (playing)
-                Complete(processCallback);
+                Complete();
         }
 
         internal void Tick(float dt)
         {
             _elapsed += dt;
             if (_elapsed >= _duration - 1e-4f)
-                Complete(true);
+                Complete();
         }
 
-        void Complete(bool processCallback)
+        void Complete()
         {
             playing = false;
             StageEngine.transitions.Remove(this);
-            PlayCompleteCallback cb = _onComplete;
-            _onComplete = null;
-            if (processCallback && cb != null)
-                cb();
         }
     }
 }

@@ -6,24 +6,13 @@ namespace FairyGUI
 
     public class EventContext
     {
-        public object sender;
-        public object initiator;
-        public string type;
         public object data;
     }
 
     public class EventListener
     {
-        readonly object _owner;
-        readonly string _type;
         EventCallback0 _callback0;
         EventCallback1 _callback1;
-
-        public EventListener(object owner, string type)
-        {
-            _owner = owner;
-            _type = type;
-        }
 
         public bool isEmpty
         {
@@ -44,24 +33,7 @@ namespace FairyGUI
             _callback1 += callback;
         }
 
-        public void Remove(EventCallback0 callback)
-        {
-            _callback0 -= callback;
-        }
-
-        public void Remove(EventCallback1 callback, bool unused = false)
-        {
-            _callback1 -= callback;
-        }
-
         public void Set(EventCallback0 callback)
-        {
-            Clear();
-            if (callback != null)
-                Add(callback);
-        }
-
-        public void Set(EventCallback1 callback, bool unused = false)
         {
             Clear();
             if (callback != null)
@@ -81,14 +53,9 @@ namespace FairyGUI
 
         public bool Call(object data)
         {
-            return Call(data, _owner);
-        }
-
-        internal bool Call(object data, object initiator)
-        {
             if (isEmpty)
                 return false;
-            EventContext context = new EventContext { sender = _owner, initiator = initiator, type = _type, data = data };
+            EventContext context = new EventContext { data = data };
             EventCallback1 cb1 = _callback1;
             EventCallback0 cb0 = _callback0;
             if (cb1 != null)

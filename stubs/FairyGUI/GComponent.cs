@@ -35,35 +35,26 @@ namespace FairyGUI
             return child;
         }
 
-        public GObject RemoveChild(GObject child, bool dispose = false)
+        public GObject RemoveChild(GObject child)
         {
             int index = _children.IndexOf(child);
             if (index >= 0)
-                RemoveChildAt(index, dispose);
+                RemoveChildAt(index);
             return child;
         }
 
-        public virtual GObject RemoveChildAt(int index, bool dispose = false)
+        public virtual GObject RemoveChildAt(int index)
         {
             GObject child = _children[index];
             _children.RemoveAt(index);
             child.parent = null;
-            if (dispose)
-                child.Dispose();
             return child;
         }
 
         public void RemoveChildren()
         {
-            RemoveChildren(0, -1, false);
-        }
-
-        public void RemoveChildren(int beginIndex, int endIndex, bool dispose)
-        {
-            if (endIndex < 0 || endIndex >= _children.Count)
-                endIndex = _children.Count - 1;
-            for (int i = beginIndex; i <= endIndex; i++)
-                RemoveChildAt(beginIndex, dispose);
+            while (_children.Count > 0)
+                RemoveChildAt(0);
         }
 
         public GObject GetChild(string name)
@@ -97,11 +88,6 @@ namespace FairyGUI
             return _controllers[index];
         }
 
-        public Transition GetTransition(string name)
-        {
-            return _transitions.Find(t => t.name == name);
-        }
-
         public Transition GetTransitionAt(int index)
         {
             return _transitions[index];
@@ -116,7 +102,7 @@ namespace FairyGUI
             if (isDisposed)
                 return;
             foreach (Transition t in _transitions)
-                t.Stop(false, false);
+                t.Stop();
             foreach (GObject child in _children.ToArray())
                 child.Dispose();
             base.Dispose();
@@ -126,7 +112,7 @@ namespace FairyGUI
         // then lets the class read them (ConstructFromXML).
         internal void ConstructFromResource(UIPackage pkg, XML xml)
         {
-            XMLList elements = xml.Elements();
+            List<XML> elements = xml.Elements();
             foreach (XML e in elements)
                 if (e.name == "controller")
                     _controllers.Add(new Controller(this, e));
@@ -136,7 +122,7 @@ namespace FairyGUI
                     continue;
                 if (e.name == "transition")
                 {
-                    _transitions.Add(new Transition(this, e));
+                    _transitions.Add(new Transition(e));
                     continue;
                 }
                 GObject child = pkg.CreateChild(e);
@@ -164,28 +150,20 @@ namespace FairyGUI
     public enum ButtonMode
     {
         Common,
-        Check,
-        Radio
+        Check
     }
 
     public class GButton : GComponent
     {
         GObject _titleObject;
-        GObject _iconObject;
         Controller _buttonController;
         string _title;
         bool _selected;
-        EventListener _onChanged;
 
         public ButtonMode mode;
         public bool changeStateOnClick = true;
 
-        public EventListener onChanged
-        {
-            get { return _onChanged ?? (_onChanged = new EventListener(this, "onChanged")); }
-        }
-
-        public string title
+        public override string text
         {
             get { return _titleObject != null ? _titleObject.text : _title; }
             set
@@ -193,22 +171,6 @@ namespace FairyGUI
                 _title = value;
                 if (_titleObject != null)
                     _titleObject.text = value;
-            }
-        }
-
-        public override string text
-        {
-            get { return title; }
-            set { title = value; }
-        }
-
-        public override string icon
-        {
-            get { return _iconObject != null ? _iconObject.icon : null; }
-            set
-            {
-                if (_iconObject != null)
-                    _iconObject.icon = value;
             }
         }
 
@@ -225,53 +187,37 @@ namespace FairyGUI
             }
         }
 
-        // What a tap does to the button itself before onClick: a check button flips, a radio button sets.
+        // What a tap does to the button itself before onClick: a check button flips.
         internal void Tap()
         {
-            if (!changeStateOnClick || mode == ButtonMode.Common)
-                return;
-            bool was = _selected;
-            selected = mode == ButtonMode.Check ? !_selected : true;
-            if (_selected != was)
-                onChanged.Call();
+            if (changeStateOnClick)
+                selected = !_selected;
         }
 
         internal override void ConstructExtension(XML xml)
         {
             _titleObject = GetChild("title");
-            _iconObject = GetChild("icon");
             _buttonController = GetController("button");
-            ReadMode(xml);
+            string m = xml.GetAttribute("mode");
+            if (m != null)
+                mode = (ButtonMode)Enum.Parse(typeof(ButtonMode), m);
         }
 
         internal override void Setup(XML xml)
         {
             base.Setup(xml);
-            ReadMode(xml);
-            string t = xml.GetAttribute("title", xml.GetAttribute("text"));
+            string t = xml.GetAttribute("text");
             if (t != null)
-                title = t;
-            string i = xml.GetAttribute("icon");
-            if (i != null)
-                icon = i;
-            selected = xml.GetAttributeBool("selected", selected);
-        }
-
-        void ReadMode(XML xml)
-        {
-            string m = xml.GetAttribute("mode");
-            if (m != null)
-                mode = (ButtonMode)Enum.Parse(typeof(ButtonMode), m);
+                text = t;
         }
     }
 
     public class GLabel : GComponent
     {
         GObject _titleObject;
-        GObject _iconObject;
         string _title;
 
-        public string title
+        public override string text
         {
             get { return _titleObject != null ? _titleObject.text : _title; }
             set
@@ -282,37 +228,17 @@ namespace FairyGUI
             }
         }
 
-        public override string text
-        {
-            get { return title; }
-            set { title = value; }
-        }
-
-        public override string icon
-        {
-            get { return _iconObject != null ? _iconObject.icon : null; }
-            set
-            {
-                if (_iconObject != null)
-                    _iconObject.icon = value;
-            }
-        }
-
         internal override void ConstructExtension(XML xml)
         {
             _titleObject = GetChild("title");
-            _iconObject = GetChild("icon");
         }
 
         internal override void Setup(XML xml)
         {
             base.Setup(xml);
-            string t = xml.GetAttribute("title", xml.GetAttribute("text"));
+            string t = xml.GetAttribute("text");
             if (t != null)
-                title = t;
-            string i = xml.GetAttribute("icon");
-            if (i != null)
-                icon = i;
+                text = t;
         }
     }
 
@@ -341,31 +267,17 @@ namespace FairyGUI
         }
     }
 
+    // Nothing is laid out, so nothing scrolls.
     public class ScrollPane
     {
-        readonly GComponent _owner;
-
         public bool touchEffect = true;
-        public float posY { get; private set; }
-
-        internal ScrollPane(GComponent owner)
-        {
-            _owner = owner;
-        }
 
         public void SetPosY(float value, bool ani)
         {
-            posY = value;
         }
 
-        // Nothing is laid out: the content is taken as the visible children stacked one under another.
-        public void ScrollBottom(bool ani = false)
+        public void ScrollBottom()
         {
-            float contentHeight = 0;
-            for (int i = 0; i < _owner.numChildren; i++)
-                if (_owner.GetChildAt(i).internalVisible)
-                    contentHeight += _owner.GetChildAt(i).height;
-            posY = Math.Max(0, contentHeight - _owner.height);
         }
     }
 
@@ -376,16 +288,11 @@ namespace FairyGUI
         EventListener _onClickItem;
 
         public string defaultItem;
-        public ScrollPane scrollPane { get; }
-
-        public GList()
-        {
-            scrollPane = new ScrollPane(this);
-        }
+        public ScrollPane scrollPane { get; } = new ScrollPane();
 
         public EventListener onClickItem
         {
-            get { return _onClickItem ?? (_onClickItem = new EventListener(this, "onClickItem")); }
+            get { return _onClickItem ?? (_onClickItem = new EventListener()); }
         }
 
         public int selectedIndex
@@ -400,53 +307,33 @@ namespace FairyGUI
             }
         }
 
-        public GObject GetFromPool(string url)
+        // An item of the default kind, from the pool when one was returned there.
+        public GObject AddItemFromPool()
         {
-            if (string.IsNullOrEmpty(url))
-                url = defaultItem;
             Queue<GObject> queue;
-            if (url != null && _pool.TryGetValue(url, out queue) && queue.Count > 0)
+            if (defaultItem != null && _pool.TryGetValue(defaultItem, out queue) && queue.Count > 0)
             {
                 GObject obj = queue.Dequeue();
                 obj.visible = true;
-                return obj;
+                return AddChild(obj);
             }
-            return UIPackage.CreateObjectFromURL(url);
-        }
-
-        public void ReturnToPool(GObject obj)
-        {
-            string url = obj.resourceURL;
-            if (url == null)
-                return;
-            Queue<GObject> queue;
-            if (!_pool.TryGetValue(url, out queue))
-                _pool[url] = queue = new Queue<GObject>();
-            queue.Enqueue(obj);
-        }
-
-        public GObject AddItemFromPool(string url = null)
-        {
-            return AddChild(GetFromPool(url));
-        }
-
-        public void RemoveChildToPool(GObject child)
-        {
-            RemoveChild(child);
-            ReturnToPool(child);
+            return AddChild(UIPackage.CreateObjectFromURL(defaultItem));
         }
 
         public void RemoveChildrenToPool()
         {
-            RemoveChildrenToPool(0, -1);
-        }
-
-        public void RemoveChildrenToPool(int beginIndex, int endIndex)
-        {
-            if (endIndex < 0 || endIndex >= _children.Count)
-                endIndex = _children.Count - 1;
-            for (int i = beginIndex; i <= endIndex; i++)
-                RemoveChildToPool(_children[beginIndex]);
+            while (_children.Count > 0)
+            {
+                GObject child = _children[0];
+                RemoveChildAt(0);
+                string url = child.resourceURL;
+                if (url == null)
+                    continue;
+                Queue<GObject> queue;
+                if (!_pool.TryGetValue(url, out queue))
+                    _pool[url] = queue = new Queue<GObject>();
+                queue.Enqueue(child);
+            }
         }
 
         public override GObject AddChildAt(GObject child, int index)
@@ -463,13 +350,13 @@ namespace FairyGUI
             return child;
         }
 
-        public override GObject RemoveChildAt(int index, bool dispose = false)
+        public override GObject RemoveChildAt(int index)
         {
             if (index == _selectedIndex)
                 _selectedIndex = -1;
             else if (index < _selectedIndex)
                 _selectedIndex--;
-            return base.RemoveChildAt(index, dispose);
+            return base.RemoveChildAt(index);
         }
 
         // A tap on an item: the list selects it and reports it with onClickItem (data = the item).
@@ -483,20 +370,10 @@ namespace FairyGUI
         {
             base.Setup(xml);
             defaultItem = xml.GetAttribute("defaultItem", defaultItem);
-            // Fixed items of the view: <item url="..." name="..." title="..." icon="..."/>.
+            // Fixed items of the view: <item/>, each the default item.
             foreach (XML e in xml.Elements())
-            {
-                if (e.name != "item")
-                    continue;
-                GObject item = AddItemFromPool(e.GetAttribute("url"));
-                item.name = e.GetAttribute("name", item.name);
-                string t = e.GetAttribute("title");
-                if (t != null)
-                    item.text = t;
-                string i = e.GetAttribute("icon");
-                if (i != null)
-                    item.icon = i;
-            }
+                if (e.name == "item")
+                    AddItemFromPool();
         }
     }
 

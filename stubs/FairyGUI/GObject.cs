@@ -8,18 +8,13 @@ namespace FairyGUI
     public enum AlignType
     {
         Left,
-        Center,
         Right
     }
 
     public enum FillType
     {
         None,
-        Scale,
-        ScaleMatchHeight,
-        ScaleMatchWidth,
-        ScaleFree,
-        ScaleNoBorder
+        Scale
     }
 
     public static class Stage
@@ -33,7 +28,6 @@ namespace FairyGUI
 
         public string name = string.Empty;
         public object data;
-        public float x;
         public float y;
         public float width;
         public float height;
@@ -65,12 +59,12 @@ namespace FairyGUI
 
         public EventListener onClick
         {
-            get { return _onClick ?? (_onClick = new EventListener(this, "onClick")); }
+            get { return _onClick ?? (_onClick = new EventListener()); }
         }
 
         public EventListener onFocusIn
         {
-            get { return _onFocusIn ?? (_onFocusIn = new EventListener(this, "onFocusIn")); }
+            get { return _onFocusIn ?? (_onFocusIn = new EventListener()); }
         }
 
         internal bool internalVisible
@@ -79,12 +73,6 @@ namespace FairyGUI
         }
 
         public virtual string text
-        {
-            get { return null; }
-            set { }
-        }
-
-        public virtual string icon
         {
             get { return null; }
             set { }
@@ -146,10 +134,6 @@ namespace FairyGUI
         internal virtual void Setup(XML xml)
         {
             name = xml.GetAttribute("name", name);
-            x = xml.GetAttributeFloat("x", x);
-            y = xml.GetAttributeFloat("y", y);
-            width = xml.GetAttributeFloat("width", width);
-            height = xml.GetAttributeFloat("height", height);
             visible = xml.GetAttributeBool("visible", true);
         }
     }
@@ -171,21 +155,15 @@ namespace FairyGUI
 
     public class GGraph : GObject
     {
-        GoWrapper _nativeObject;
-
         public void SetNativeObject(GoWrapper obj)
         {
-            _nativeObject = obj;
         }
     }
 
     public class NTexture
     {
-        public Texture2D nativeTexture { get; private set; }
-
         public NTexture(Texture2D texture)
         {
-            nativeTexture = texture;
         }
     }
 
@@ -196,16 +174,10 @@ namespace FairyGUI
         public FillType fill;
         public Color color = Color.white;
 
-        public override string icon
+        public string icon
         {
             get { return url; }
             set { url = value; }
-        }
-
-        internal override void Setup(XML xml)
-        {
-            base.Setup(xml);
-            url = xml.GetAttribute("url", url);
         }
     }
 
@@ -247,10 +219,6 @@ namespace FairyGUI
         }
     }
 
-    public class GRichTextField : GTextField
-    {
-    }
-
     public class InputTextField
     {
         string _text = string.Empty;
@@ -270,7 +238,7 @@ namespace FairyGUI
 
         public EventListener onChanged
         {
-            get { return _onChanged ?? (_onChanged = new EventListener(this, "onChanged")); }
+            get { return _onChanged ?? (_onChanged = new EventListener()); }
         }
 
         public override string text

@@ -8,7 +8,6 @@ namespace FairyGUI
 
     public class TweenValue
     {
-        public float x;
         public double d;
     }
 
@@ -42,7 +41,6 @@ namespace FairyGUI
             _start = start;
             _end = end;
             _duration = duration;
-            value.x = start;
             value.d = start;
         }
 
@@ -78,10 +76,10 @@ namespace FairyGUI
             float t = _duration > 0 ? Math.Min(1, (_elapsed - _delay) / _duration) : 1;
             // FairyGUI's default ease, QuadOut.
             float eased = -t * (t - 2);
-            value.x = _start + (_end - _start) * eased;
-            value.d = value.x;
+            float x = _start + (_end - _start) * eased;
+            value.d = x;
             if (setter != null)
-                setter(value.x);
+                setter(x);
             if (_onUpdate != null)
                 _onUpdate(this);
             if (t >= 1)

@@ -43,7 +43,7 @@ namespace FairyGUI
         }
 
         // A player's tap: the click goes to the object and bubbles up through its parents, as in
-        // FairyGUI (a button flips/sets its selection first; a list reports the item it holds).
+        // FairyGUI (a check button flips its selection first; a list reports the item it holds).
         public static bool Click(string path)
         {
             GObject target = Find(path);
@@ -60,7 +60,7 @@ namespace FairyGUI
                     GButton button = o as GButton;
                     if (button != null)
                         button.Tap();
-                    o.onClick.Call(null, target);
+                    o.onClick.Call(null);
                     GList list = o.parent as GList;
                     if (list != null && list.GetChildIndex(o) >= 0)
                         list.ClickItem(o);

@@ -89,7 +89,7 @@ namespace FairyGUI
             return pkg.CreateObject(item);
         }
 
-        // "ui://" + package id + item id, or "ui://" + package name + "/" + item name.
+        // "ui://" + package id + item id.
         public static GObject CreateObjectFromURL(string url)
         {
             if (url == null || !url.StartsWith("ui://"))
@@ -97,9 +97,6 @@ namespace FairyGUI
                 Debug.LogError("FairyGUI: invalid url - " + url);
                 return null;
             }
-            int slash = url.IndexOf('/', 5);
-            if (slash >= 0)
-                return CreateObject(url.Substring(5, slash - 5), url.Substring(slash + 1));
             UIPackage pkg = url.Length > 13 ? GetById(url.Substring(5, 8)) : null;
             GObject obj = pkg != null ? pkg.CreateObjectById(url.Substring(13)) : null;
             if (obj == null)
@@ -134,15 +131,13 @@ namespace FairyGUI
             obj.resourceURL = url;
             obj.name = item.GetAttribute("name");
             obj.gameObjectName = obj.name;
-            obj.width = item.GetAttributeFloat("width", 0);
-            obj.height = item.GetAttributeFloat("height", 0);
             GComponent com = obj as GComponent;
             if (com != null)
                 com.ConstructFromResource(this, item);
             return obj;
         }
 
-        // A child element of a component: its kind by tag; a nested component by src (and pkg).
+        // A child element of a component: its kind by tag, else (<component>) a nested component by src (and pkg).
         internal GObject CreateChild(XML e)
         {
             switch (e.name)
@@ -151,8 +146,6 @@ namespace FairyGUI
                     return new GImage();
                 case "text":
                     return new GTextField();
-                case "richtext":
-                    return new GRichTextField();
                 case "input":
                     return new GTextInput();
                 case "loader":
@@ -163,18 +156,14 @@ namespace FairyGUI
                     return new GGroup();
                 case "list":
                     return new GList();
-                case "component":
-                    string pkgId = e.GetAttribute("pkg");
-                    UIPackage pkg = pkgId == null ? this : GetById(pkgId);
-                    GObject obj = pkg != null ? pkg.CreateObjectById(e.GetAttribute("src")) : null;
-                    if (obj != null)
-                        return obj;
-                    Debug.LogWarning("FairyGUI: " + name + " cannot build child " + e.GetAttribute("name") + " (src " + e.GetAttribute("src") + ", pkg " + pkgId + ")");
-                    return new GComponent();
-                default:
-                    Debug.LogWarning("FairyGUI: unknown element <" + e.name + "> in package " + name);
-                    return new GObject();
             }
+            string pkgId = e.GetAttribute("pkg");
+            UIPackage pkg = pkgId == null ? this : GetById(pkgId);
+            GObject obj = pkg != null ? pkg.CreateObjectById(e.GetAttribute("src")) : null;
+            if (obj != null)
+                return obj;
+            Debug.LogWarning("FairyGUI: " + name + " cannot build child " + e.GetAttribute("name") + " (src " + e.GetAttribute("src") + ", pkg " + pkgId + ")");
+            return new GComponent();
         }
     }
 

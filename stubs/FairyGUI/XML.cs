@@ -48,16 +48,12 @@ namespace FairyGUI.Utils
             return s == null ? defValue : s == "true";
         }
 
-        public XMLList Elements()
+        public List<XML> Elements()
         {
-            XMLList list = new XMLList();
+            List<XML> list = new List<XML>();
             foreach (XElement e in _element.Elements())
                 list.Add(new XML(e));
             return list;
         }
-    }
-
-    public class XMLList : List<XML>
-    {
     }
 }

@@ -109,8 +109,6 @@ public class BXSDKGlobalManager
 /// <summary>The signed-in user the SDK hands to sign-in and bind callbacks.</summary>
 public class BXUserInfo
 {
-    public string account;
-    public string username;
 }
 
 public class TeldanexManager

@@ -183,7 +183,7 @@ public class TeldanexRedPacketManager : MonoBehaviour
         NewDay();
         User = UserCopy();
         WithdrawListData = ListCopy();
-        return new BXUserInfo { account = _state.account, username = _state.username };
+        return new BXUserInfo();
     }
 
     public void OpenRedPacket(RedPacketType type, int num, int extra, Action<int, string, OpenRedPacketRespose> callback)
@@ -275,7 +275,7 @@ public class TeldanexRedPacketManager : MonoBehaviour
         _state.username = SdkSettings.Get("stub", "wechat_name", "微信用户");
         Save();
         User.username = _state.username;
-        var info = new BXUserInfo { account = _state.account, username = _state.username };
+        var info = new BXUserInfo();
         Engine.Post(() => callback(1, "绑定成功", info));
     }
 

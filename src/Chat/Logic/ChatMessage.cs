@@ -38,7 +38,6 @@ public class ChatMessageLink
     public string title;
     public string image;
     public string subTitle;
-    public int level;
 }
 
 public class ChatMessageSystem

@@ -119,7 +119,7 @@ public class ChatMsgHelper
                 chat.msg = hongbao;
                 break;
             case ChatType.Link:
-                chat.msg = new ChatMessageLink() { user = user, title = po.title, image = po.image, subTitle = po.subTitle, level = po.num };
+                chat.msg = new ChatMessageLink() { user = user, title = po.title, image = po.image, subTitle = po.subTitle };
                 break;
             case ChatType.System:
                 chat.msg = new ChatMessageSystem() { type = (ChatSystemType)po.user, timestamp = time, getted = getted, gold = gold, value = value };
