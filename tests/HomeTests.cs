@@ -77,18 +77,4 @@ public class HomeTests
         Assert.Contains("Tanc_Teacher/com/List_teacher/0/Text_name: 王先生\n", dumps[2]);
         Assert.DoesNotContain("Tanc_", dumps[3]);
     }
-
-    [Fact]
-    public void PassedExamPlaysTheLetterAndTheNextHeroComes()
-    {
-        using GamePlayer game = new GamePlayer(AtLevel(6, GetTeacher.Concat(new[] { "click HomeUI/btn_build", "wait 3" }).ToArray()));
-        Assert.Contains("Tanc_Text/com/Text_exam: 童试\n", game.Do("click HomeUI/btn_kaoshi", "wait 1", "dump"));
-        game.Do("click Tanc_Text/com/Btn_start", "wait 2");
-        game.Pick("语", "好", "圆", "新", "异");
-        string[] dumps = game.Do("wait 3", "click Tanc_Win/Btn_home", "wait 1", "dump", "wait 5", "dump").Split("TestAdUI\n");
-        Assert.Contains("HomeUI/Letter_effect/letter: 录取通知书\n", dumps[1]);
-        Assert.Contains("HomeUI/com_school/loader: 小书童\n", dumps[1]);
-        Assert.DoesNotContain("Letter_effect", dumps[2]);
-        Assert.Contains("HomeUI/com_school/loader: 童生\n", dumps[2]);
-    }
 }

@@ -104,6 +104,7 @@ public class LevelTests
         string d = p.Do("wait 5", "dump");
         Assert.Contains("HomeUI/com_school/loader: 童生", d);
         Assert.DoesNotContain("btn_kaoshi", d);
+        Assert.DoesNotContain("Letter_effect", d);
     }
 
     [Fact]
