@@ -153,26 +153,14 @@ namespace FairyGUI
         Check
     }
 
-    public class GButton : GComponent
+    // Unlike FairyGUI's, this GButton is a GLabel, so the title child serves both.
+    public class GButton : GLabel
     {
-        GObject _titleObject;
         Controller _buttonController;
-        string _title;
         bool _selected;
 
         public ButtonMode mode;
         public bool changeStateOnClick = true;
-
-        public override string text
-        {
-            get { return _titleObject != null ? _titleObject.text : _title; }
-            set
-            {
-                _title = value;
-                if (_titleObject != null)
-                    _titleObject.text = value;
-            }
-        }
 
         public bool selected
         {
@@ -196,19 +184,11 @@ namespace FairyGUI
 
         internal override void ConstructExtension(XML xml)
         {
-            _titleObject = GetChild("title");
+            base.ConstructExtension(xml);
             _buttonController = GetController("button");
             string m = xml.GetAttribute("mode");
             if (m != null)
                 mode = (ButtonMode)Enum.Parse(typeof(ButtonMode), m);
-        }
-
-        internal override void Setup(XML xml)
-        {
-            base.Setup(xml);
-            string t = xml.GetAttribute("text");
-            if (t != null)
-                text = t;
         }
     }
 

@@ -121,7 +121,7 @@ namespace FairyGUI
                 if (!child.internalVisible)
                     continue;
                 string path = (prefix == null ? "" : prefix + "/") + (com is GList ? i.ToString() : child.name);
-                string text = child is GLoader ? ((GLoader)child).url : child is GTextField || child is GButton || child is GLabel ? child.text : null;
+                string text = child is GLoader ? ((GLoader)child).url : child is GTextField || child is GLabel ? child.text : null;
                 sb.Append(path);
                 if (!string.IsNullOrEmpty(text))
                     sb.Append(": ").Append(text.Replace("\n", "\\n"));
