@@ -78,7 +78,7 @@ public class FUIWindow_ChatTipsVO : FUIWindowBase
 
     private void Close()
     {
-        FUIPopupManager.Close(this);
+        FUIPopupManager.Close(this, false);
     }
 
     public static FUIWindowBase CreateWindow()

@@ -18,6 +18,7 @@ public class Launcher : MonoBehaviour
 
         UIPackage.AddPackage("UI/FengMian");
         FUIManager.ShowIF(FUIInterfaceId.Cover);
+        Global.PlayGameBGM(GameState.Home);
         FUIPopupManager.Show(FUIWindowId.TestAdUI);
 
         ADDataManager.SetUIDelgate();

@@ -72,12 +72,13 @@ public class AdTests
     [Fact]
     public void ProvidersRotateAfterUseAndAFailedVideoRetriesOnTheNext()
     {
-        string data = Data("{\"stub\":{\"video_result\":\"0\"}}", 7);
+        string data = Data("{\"stub\":{\"video_result\":\"none\"}}", 7);
         string output = GameRun.Play(data, "wait 3", Family, "wait 1", "click ChatUI/Title/btn_back", "wait 1",
-            Family, "wait 1", Treble, "wait 5", "dump");
+            Family, "wait 1", Treble, "wait 2", "dump");
         Assert.Contains("[ad] banner shown (provider 1)", GameRun.Log);
-        Assert.Contains("video 111 playing (provider 0)", GameRun.Log);
-        Assert.Contains("video  playing (provider 1)", GameRun.Log);
+        Assert.Contains("video 111 asked (provider 0)", GameRun.Log);
+        Assert.Contains("video  asked (provider 1)", GameRun.Log);
+        Assert.DoesNotContain("video_play", GameRun.Log);
         Assert.Contains("AutoCloseTipUI/text: 视频刷新太快，请稍后再试！", output);
     }
 
@@ -88,8 +89,11 @@ public class AdTests
         // These taps fill level 1's three words right in any order.
         var taps = new[] { 0, 1, 0, 2, 2, 0, 1, 1, 0 }.Select(i => "click Battle/answerList/" + i);
         string output = GameRun.Play(data, new[] { "wait 3", "click HomeUI/btn_dati", "wait 1" }.Concat(taps)
-            .Concat(new[] { "wait 2", "click jiesuan/Btn_next", "wait 1", "dump" }).ToArray());
+            .Concat(new[] { "wait 2", "click jiesuan/Btn_next", "dump", "wait 1", "dump" }).ToArray());
         Assert.Contains("Battle/level: 第2关", output);
+        // the overlay stays until the video plays
+        Assert.Contains("AutoVideoUI/text: 即将播放视频…", output.Split("TestAdUI\n")[1]);
+        Assert.DoesNotContain("AutoVideoUI", output.Split("TestAdUI\n")[2]);
         Assert.Contains("[ad] reward video 111 playing (provider 1)", GameRun.Log);
     }
 

@@ -90,13 +90,15 @@ public class ChatTests
             "wait 1", "click MyWalletUI/com/Btn_lingqu", "wait 1", "click MyWalletUI/com/Btn_guanbi", "click ChatMain/group/1", "dump",
             "click " + Row + "3/System/btn_treble", "wait 3", "dump" }).ToArray());
         Assert.Contains(Row + "3/System/text_c1: 成功提现0.3元\n", d[1]);
+        Assert.Contains(Row + "3/System/icon: ui://", d[1]);
         Assert.Contains("AutoCloseTipUI/text: 获得金币X1500\n", d[2]);
     }
 
     [Fact]
     public void FamilyRulesAndTipsWindowsOpenAndClose()
     {
-        string[] d = Play("wait 2", "click ChatUI/Title/btn_back", "click ChatMain/group/1", "click ChatUI/Title/btn_menu", "dump",
+        string[] d = Play("wait 2", "click ChatUI/Title/btn_back", "click ChatMain/group/4", "click ChatUI/Title/btn_menu",
+            "click ChatFamily/btn_back", "click ChatUI/Title/btn_back", "click ChatMain/group/1", "click ChatUI/Title/btn_menu", "dump",
             "click ChatFamily/btn_back", "click ChatUI/Title/btn_warn", "dump", "click ChatRegulation/btn_back", "click ChatUI/InputField/task/like",
             "dump", "click ChatTips/btn_left", "click ChatUI/InputField/task/sign", "dump", "click ChatTips/btn_left", "dump");
         Assert.Contains("ChatFamily/f_name/name: 成语家族(4)\n", d[1]);

@@ -62,6 +62,10 @@ public static class GameRun
 public class GamePlayer : IDisposable
 {
     readonly Process _p;
+    readonly System.Text.StringBuilder _log = new System.Text.StringBuilder();
+
+    /// <summary>Standard error so far; all of it once disposed.</summary>
+    public string Log { get { lock (_log) return _log.ToString(); } }
 
     public GamePlayer(params string[] commands) : this(GameRun.NewData(), commands) { }
 
@@ -70,6 +74,7 @@ public class GamePlayer : IDisposable
     {
         _p = Process.Start(new ProcessStartInfo("dotnet", "\"" + Path.Combine(AppContext.BaseDirectory, "Host.dll") + "\" --data \"" + data + "\"")
         { RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true });
+        _p.ErrorDataReceived += (s, e) => { lock (_log) _log.AppendLine(e.Data); };
         _p.BeginErrorReadLine();
         Do(commands);
     }
@@ -93,6 +98,7 @@ public class GamePlayer : IDisposable
     {
         _p.StandardInput.WriteLine("quit");
         _p.WaitForExit(60000);
+        _p.WaitForExit();
     }
 }
 

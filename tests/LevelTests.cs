@@ -17,10 +17,10 @@ public class LevelTests
         return p;
     }
 
-    static GamePlayer ExamStarted()
+    static GamePlayer ExamStarted(string data = null)
     {
-        return new GamePlayer("wait 3", "click HomeUI/com_level", "input GMUI/input goto=6\\n", "click Battle/btn_back",
-            "click HomeUI/btn_jiazhang", "click Tanc_Get/com/Btn_qd", "click HomeUI/btn_build", "wait 1", "click HomeUI/btn_kaoshi");
+        return new GamePlayer(data ?? GameRun.NewData(), new[] { "wait 3", "click HomeUI/com_level", "input GMUI/input goto=6\\n",
+            "click Battle/btn_back", "click HomeUI/btn_jiazhang", "click Tanc_Get/com/Btn_qd", "click HomeUI/btn_build", "wait 1", "click HomeUI/btn_kaoshi" });
     }
 
     [Fact]
@@ -52,6 +52,22 @@ public class LevelTests
         Assert.Matches(@"answerList/\d+/word: 成", d);
         Assert.Matches(@"answerList/\d+/word: 想", d);
         Assert.DoesNotMatch(@"answerList/\d+/word: 意", d);
+    }
+
+    // A full wrong idiom vibrates 50 ms while the settings' vibration is on, and not when it is off.
+    [Fact]
+    public void WrongIdiomVibratesOnlyWithVibrationOn()
+    {
+        foreach (bool on in new[] { true, false })
+        {
+            string data = GameRun.NewData();
+            if (!on)
+                File.WriteAllText(Path.Combine(data, "prefs.json"), "{\"UserData\":\"{\\\"vibrate\\\":0}\"}");
+            GamePlayer p = new GamePlayer(data, new[] { "wait 3", Dati });
+            p.Pick("意", "成", "想");
+            p.Dispose();
+            Assert.Equal(on, p.Log.Contains("[device] vibrate 50 ms"));
+        }
     }
 
     [Fact]
@@ -95,11 +111,17 @@ public class LevelTests
     [Fact]
     public void PassedExamShowsTancWinThenHomeWithTheLetter()
     {
-        using GamePlayer p = ExamStarted();
-        Assert.Contains("Tanc_Text/com/Text_exam: 童试", p.Do("dump"));
-        p.Do("click Tanc_Text/com/Btn_start");
+        string data = GameRun.NewData();
+        using (GamePlayer quitter = ExamStarted(data))
+        {
+            Assert.Contains("Tanc_Text/com/Text_exam: 童试", quitter.Do("dump"));
+            quitter.Do("click Tanc_Text/com/Btn_start");
+            quitter.Pick("语", "好", "圆", "新", "异");
+            Assert.Contains("Tanc_Win/list_chengyu/2/title: 日新月异", quitter.Do("dump"));
+        }
+        // quit on the win screen: the next start offers the exam again
+        using GamePlayer p = new GamePlayer(data, new[] { "wait 3", "click HomeUI/btn_kaoshi", "click Tanc_Text/com/Btn_start" });
         p.Pick("语", "好", "圆", "新", "异");
-        Assert.Contains("Tanc_Win/list_chengyu/2/title: 日新月异", p.Do("dump"));
         Assert.Contains("HomeUI/Letter_effect/letter: 录取通知书", p.Do("click Tanc_Win/Btn_home", "dump"));
         string d = p.Do("wait 5", "dump");
         Assert.Contains("HomeUI/com_school/loader: 童生", d);

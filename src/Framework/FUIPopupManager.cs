@@ -59,7 +59,8 @@ public class FUIPopupManager : SingleBase<FUIPopupManager>
     }
 
     /// <summary>
-    /// dispose false only hides the window, to be reused by the next Show of its id.
+    /// A closed popup is disposed, whatever the second argument, so the next Show of its id builds it
+    /// afresh and InitOnAwake reads the new param.
     /// </summary>
     public static void Close(FUIWindowBase window, bool dispose = true)
     {
@@ -68,20 +69,13 @@ public class FUIPopupManager : SingleBase<FUIPopupManager>
             return;
         }
         FUIPopupManager manager = Instance();
-        if (dispose)
+        FUIWindowBase open;
+        if (manager._popups.TryGetValue(window._windowId, out open) && open == window)
         {
-            FUIWindowBase open;
-            if (manager._popups.TryGetValue(window._windowId, out open) && open == window)
-            {
-                manager._popups.Remove(window._windowId);
-            }
-            manager._customs.Remove(window);
-            window.DisposeWindow();
+            manager._popups.Remove(window._windowId);
         }
-        else if (window.GetFuiWindow() != null)
-        {
-            window.GetFuiWindow().visible = false;
-        }
+        manager._customs.Remove(window);
+        window.DisposeWindow();
         if (manager.closePopupHandle != null)
         {
             manager.closePopupHandle(window);

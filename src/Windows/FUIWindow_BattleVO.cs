@@ -27,6 +27,7 @@ public class FUIWindow_BattleVO : FUIWindowBase
 
     public override void ReStart()
     {
+        Global.PlayGameBGM(GameState.Battle);
         int id;
         if (Global.IsGameState(GameState.Chat))
         {
@@ -220,11 +221,15 @@ public class FUIWindow_BattleVO : FUIWindowBase
                     ReturnWord(i);
                 }
             }
-            if (!right && Global.IsGameState(GameState.Exam))
+            if (!right)
             {
-                _over = true;
-                UIUtils.ExamToOver(null);
-                return;
+                UIUtils.FailVibrate();
+                if (Global.IsGameState(GameState.Exam))
+                {
+                    _over = true;
+                    UIUtils.ExamToOver(null);
+                    return;
+                }
             }
         }
 
@@ -253,6 +258,15 @@ public class FUIWindow_BattleVO : FUIWindowBase
             }
             UIUtils.ChatBattleToOver(_levelData.idiom);
         }
+    }
+
+    /// <summary>
+    /// Every way out of a level disposes this window; the home music comes back then.
+    /// </summary>
+    public override void DisposeWindow()
+    {
+        base.DisposeWindow();
+        Global.PlayGameBGM(GameState.Home);
     }
 
     public static FUIWindowBase CreateWindow()

@@ -3,7 +3,7 @@ using FairyGUI;
 using ZhuJieMian;
 
 /// <summary>
-/// Exam passed: records the exam, lists its idioms, and goes home where the admission letter plays.
+/// Exam passed: lists its idioms; taking the win records the exam and goes home where the admission letter plays.
 /// </summary>
 public class FUIWindow_Tanc_WinVO : FUIWindowBase
 {
@@ -12,6 +12,13 @@ public class FUIWindow_Tanc_WinVO : FUIWindowBase
     public override void InitOnAwake()
     {
         _fui.m_Btn_home.onClick.Add(() => {
+            // The exam played is the one on offer; it is saved as passed only here, where the
+            // letter and the upgrade follow, so leaving on the win screen keeps it on offer.
+            ExamInfoPO info = SingleBase<ExamManager>.Instance().UpExamInfo();
+            if (info != null)
+            {
+                UserDataManager.RecordExamId(info.id);
+            }
             UIUtils.ExamOverToMain(true);
             NotificationCenter.DefaultCenter().PostNotification("ADMISSIONLETTER");
         });
@@ -19,14 +26,6 @@ public class FUIWindow_Tanc_WinVO : FUIWindowBase
 
     public override void ReStart()
     {
-        // The exam played is the one on offer, so it is saved as passed on open, as Tanc_Get saves
-        // its teacher.
-        ExamInfoPO info = SingleBase<ExamManager>.Instance().UpExamInfo();
-        if (info != null)
-        {
-            UserDataManager.RecordExamId(info.id);
-        }
-
         _fui.m_list_chengyu.RemoveChildrenToPool();
         List<string> list = param as List<string>;
         if (list == null)

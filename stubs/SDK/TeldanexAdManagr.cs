@@ -1,7 +1,8 @@
 // Stands in for the maker's ad SDK (TeldanexAdManagr, NativeParams): banner, native, interstitial and
-// cross-promotion icon calls are noted on stderr with their provider index; a video "plays" for
-// stub.video_seconds of game time (2 by default) and answers with the result code stub.video_result
-// (1 = watched, 2 = cancelled, other = failed; 1 by default); stub.adsdk_count providers.
+// cross-promotion icon calls are noted on stderr with their provider index; a video loads for half a
+// second of game time, then "plays" for stub.video_seconds (2 by default) and answers with the result
+// code stub.video_result (1 = watched, 2 = cancelled, other = not ready: answered on load, unplayed;
+// 1 when unset); stub.adsdk_count providers.
 using System;
 using System.Collections;
 using UnityEngine;
@@ -91,13 +92,20 @@ public class TeldanexAdManagr : MonoBehaviour
 
     IEnumerator PlayVideo(string kind, string placement, Action<int, string> callback, int sdkIndex)
     {
-        Note(kind + " " + placement + " playing (provider " + sdkIndex + ")");
-        if (callVideoPlay != null)
+        Note(kind + " " + placement + " asked (provider " + sdkIndex + ")");
+        // Only an unset key plays to the end; a value that is no number reads as 0, not ready.
+        int result;
+        int.TryParse(SdkSettings.Get("stub", "video_result", "1"), out result);
+        yield return new WaitForSeconds(0.5f);
+        if (result == 1 || result == 2)
         {
-            callVideoPlay();
+            Note(kind + " " + placement + " playing (provider " + sdkIndex + ")");
+            if (callVideoPlay != null)
+            {
+                callVideoPlay();
+            }
+            yield return new WaitForSeconds(SdkSettings.GetFloat("stub", "video_seconds", 2f));
         }
-        yield return new WaitForSeconds(SdkSettings.GetFloat("stub", "video_seconds", 2f));
-        int result = SdkSettings.GetInt("stub", "video_result", 1);
         string desc = result == 1 ? "播放完成" : result == 2 ? "用户取消" : "广告加载失败";
         Note(kind + " ended: " + result + " " + desc);
         callback(result, desc);
