@@ -240,15 +240,15 @@ public static class ADDataManager
         }
 
 
+        if (isShow == false)
+        {
+            isDelayShowBanner = false;
+        }
         if (lastBannerState == isShow)
         {
             return;
         }
         lastBannerState = isShow;
-        if (isShow == false)
-        {
-            isDelayShowBanner = false;
-        }
 
 
         NotificationCenter.DefaultCenter().PostNotification(TEST_TYPE_BANNER_AD, isShow);
@@ -351,8 +351,8 @@ public static class ADDataManager
         NotificationCenter.DefaultCenter().PostNotification(TEST_TYPE_CHAPING_AD);
     }
     /// <summary>
-    /// Sets the play callback only if none exists, so the first caller's statistics name stays in
-    /// place for later plays.
+    /// Sets the play callback only if none is waiting, so a video still playing keeps its statistics
+    /// name; AwardVideoCallback clears it once the video answers.
     /// </summary>
     public static void ShowInterstialVideoAd(System.Action<int, string> action, Statistics.Video_Point_Name name)
     {
@@ -542,6 +542,7 @@ public static class ADDataManager
     /// </summary>
     private static void AwardVideoCallback(int type, string desc, System.Action<int, string> action, Statistics.Video_Point_Name name)
     {
+        TeldanexAdManagr.GetInstance().callVideoPlay = null;
         VivoLoopAdUtils.Instance.AddAdSdkIndex(VivoLoopAdUtils.AdType.awardVideo);
         CheckOpenVivoLoopAd();
         IsPlayVideo = false;

@@ -214,6 +214,8 @@ public class ChatConfigHelper
     /// </summary>
     private static void LoopInit()
     {
+        Family_Hongbao_List.Clear();
+        Family_Text_List.Clear();
         int count = PropertyManager.GetDic<ChatMsgPO>().Count;
         {
             Main_Left = count;

@@ -53,6 +53,7 @@ public class ChatLocationUtil
         //  定位失败（初始化时间大于20秒） 
         if (maxWait < 1)
         {
+            Input.location.Stop();
             GetFailed("服务初始化超时");
             yield break;
         }
@@ -60,13 +61,14 @@ public class ChatLocationUtil
         //  定位失败（定位服务开启失败） 
         if (Input.location.status == LocationServiceStatus.Failed)
         {
+            Input.location.Stop();
             GetFailed("无法确定设备位置");
             yield break;
         }
 
         //获取经纬度
-        String longitude = Input.location.lastData.longitude.ToString();
-        String latitude = Input.location.lastData.latitude.ToString();
+        String longitude = Input.location.lastData.longitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
+        String latitude = Input.location.lastData.latitude.ToString(System.Globalization.CultureInfo.InvariantCulture);
 
         CoroutineManger.GetInstance().StartCoroutine(GetRequest(getUrl(longitude, latitude)));
 

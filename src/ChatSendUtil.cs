@@ -93,6 +93,10 @@ public class ChatSendUtil
 
     private static string MakeSendParameter(ChatType chatType, int id = 0)
     {
+        if (GetUserAccount() == null)
+        {
+            return null;
+        }
         WebSaveMsg parameter = new WebSaveMsg()
         {
             type = (int)chatType,

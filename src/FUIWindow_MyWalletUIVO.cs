@@ -119,8 +119,8 @@ public class FUIWindow_MyWalletUIVO : FUIWindowBase
         // The selection is cleared before rebuilding so it never points at a row that was removed;
         // the loop below sets it again.
         _selectItem = null;
-        // `list` is never cleared here, so rows from earlier builds stay in it and the click
-        // handler still walks them.
+        // `list` is cleared with the rows, so the click handler walks only the rows shown.
+        list.Clear();
         _fui.m_com.m_list.RemoveChildren();
         if (TeldanexRedPacketManager.Instance != null && TeldanexRedPacketManager.Instance.WithdrawListData != null)
         {

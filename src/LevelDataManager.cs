@@ -51,7 +51,7 @@ public class LevelDataManager : SingleBase<LevelDataManager>
     {        
         string fileName = "level_" + id;
         LevelData jo = GetJsomData<LevelData>(_path, fileName);
-        if (sort)
+        if (sort && jo != null)
         {
             // Only the answer order is shuffled. The other lists keep their file order.
             jo.answer = RandomSortList(jo.answer);

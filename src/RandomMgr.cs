@@ -53,7 +53,7 @@ public class RandomMgr
 
         int min2 = Mathf.FloorToInt(min * pow);
         int max2 = Mathf.FloorToInt(max * pow);
-        return (float)((min2 + (Mathf.FloorToInt((max2 - min2 + 1) * Random.Range(0f, 1f)))) / (float)(pow));
+        return (float)((min2 + Mathf.Min(max2 - min2, Mathf.FloorToInt((max2 - min2 + 1) * Random.Range(0f, 1f)))) / (float)(pow));
     }
 
     /// <summary>
@@ -133,12 +133,12 @@ public class RandomMgr
 
         float cm = 0f;
 
-        // Cumulative scan: the first index whose running sum reaches rand wins. For weights 0.2,
-        // 0.5, 0.3 and rand 0.6, it returns index 1.
+        // Cumulative scan: the first index of nonzero weight whose running sum reaches rand wins.
+        // For weights 0.2, 0.5, 0.3 and rand 0.6, it returns index 1.
         for (int i = 0; i < pros.Length; i++)
         {
             cm += pros[i];
-            if (rand <= cm)
+            if (rand <= cm && pros[i] > 0)
             {
                 return i;
             }
@@ -157,7 +157,8 @@ public class RandomMgr
     {
         System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
 
-        // Without repeat, asking for more results than there are weights returns an empty array.
+        // Without repeat, asking for more results than there are weights returns an empty array,
+        // and the picks stop once every weight left is zero.
         if (resNum <= pros.Length | repeat)
         {
             if (repeat)
@@ -178,6 +179,10 @@ public class RandomMgr
 
                     // A picked weight is zeroed and the rest renormalised on each pass, so no
                     // index repeats. The caller's pros array ends up modified.
+                    if (System.Array.TrueForAll(pros, p => p <= 0))
+                    {
+                        break;
+                    }
                     i = GetOneByPros(pros, true, precision);
                     pros[i] = 0;
                 }

@@ -40,6 +40,15 @@ public class AdTests
     }
 
     [Fact]
+    public void ARedPacketClosedAtOnceLeavesTheTalkWithoutABanner()
+    {
+        string output = GameRun.Play(GameRun.Saved(7), "wait 3", Family, "wait 1",
+            "click ChatUI/TalkField/list/1/Hongbao/click", "click GuoguanhongbaoUI/com/btn_close", "wait 1", "dump");
+        Assert.Contains("\nChatUI\n", output);
+        Assert.DoesNotContain("TestAdUI/bannerAd", output);
+    }
+
+    [Fact]
     public void BackAfterThirtySecondsShowsAnInterstitialItsCloseHides()
     {
         string[] dumps = GameRun.Play(GameRun.NewData(), "wait 3", "pause", "wait 31", "resume", "wait 1", "dump",

@@ -45,7 +45,7 @@ public class GmSettingsTests
         string data = GameRun.NewData();
         string output = GameRun.Play(data, "wait 3", "click HomeUI/com_level", "input GMUI/input 1", "click GMUI/btn_editor", "dump",
             "click GMUI/EditorUI/topicMap/item22", "click GMUI/EditorUI/topicMap/item19", "input GMUI/EditorUI/save_level 9",
-            "click GMUI/EditorUI/btn_save", "dump");
+            "click GMUI/EditorUI/btn_save", "dump", "input GMUI/EditorUI/editor_level 99", "click GMUI/EditorUI/btn_editor");
         // level 1: 一心一意 across row 6, 心想事成 down; answers are cells 3 (意), 4 and 6.
         Assert.Contains("GMUI/EditorUI/topicMap/item19/item/word: 一\n", output);
         Assert.Contains("GMUI/EditorUI/topicMap/item22/item/word\n", output);
@@ -53,6 +53,9 @@ public class GmSettingsTests
         string saved = File.ReadAllText(Path.Combine(data, "StreamingAssets", "Leveldata", "level_9.json"));
         Assert.Contains("\"id\":\"9\"", saved);
         Assert.Contains("\"answer\":[0,4,6]", saved);
+        // A level with no file is refused by the editor, not a crash.
+        Assert.Contains("关卡数据不存在", GameRun.Log);
+        Assert.DoesNotContain("Exception", GameRun.Log);
     }
 
     [Fact]

@@ -74,6 +74,7 @@ public class WebChatTests : IDisposable
 
         string guest = GameRun.Play(Data("\"login\":\"0\""), Ready, City, Emoji, "wait 5", Say + "你好\\n", "dump");
         Assert.Contains("AutoCloseTipUI/text: 请先登录", guest);
+        Assert.DoesNotContain("Exception", GameRun.Log);
         Assert.Contains(Talk + "1/Hongbao", guest);
         Assert.DoesNotContain(Talk + "2", guest);
     }

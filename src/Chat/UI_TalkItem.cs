@@ -56,6 +56,7 @@ namespace Chat
         private const float textY = 57;
         private const float textTop = 17;
         private const float textBottom = 15;
+        private float textBgWidth;
 
         /// <summary>
         /// Rows are reused, so every call must fully reset the shown state; index is passed back to
@@ -168,7 +169,8 @@ namespace Chat
             height = textY + newHeight + addMargenText;
             text.align = AlignType.Left;
             // Only single-line text shrinks the bubble to its width; multi-line text keeps the
-            // full bubble width.
+            // full bubble width, restored here because rows are reused.
+            image.width = textBgWidth;
             if(text.textLines<2)
             {
                 // scaleX is taken as absolute because the flip transition may mirror the bubble
@@ -288,6 +290,7 @@ namespace Chat
 			c_type = GetControllerAt(0);
 			m_name = (GTextField)GetChildAt(0);
 			m_Text = (UI_TalkItemText)GetChildAt(1);
+			textBgWidth = m_Text.m_bg.width;
 			m_Image = (GLoader)GetChildAt(2);
 			m_Emoji = (GLoader)GetChildAt(3);
 			m_Hongbao = (UI_TalkItemHongbao)GetChildAt(4);

@@ -27,6 +27,8 @@ namespace UnityEngine
         public static float Pow(float f, float p) => (float)Math.Pow(f, p);
 
         public static float Abs(float f) => Math.Abs(f);
+
+        public static int Min(int a, int b) => Math.Min(a, b);
     }
 
     public static class Random
