@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using FairyGUI;
 using ZhuJieMian;
 
@@ -26,15 +25,7 @@ public class FUIWindow_Tanc_WinVO : FUIWindowBase
 
     public override void ReStart()
     {
-        _fui.m_list_chengyu.RemoveChildrenToPool();
-        List<string> list = param as List<string>;
-        if (list == null)
-            return;
-        for (int i = 0; i < list.Count; i++)
-        {
-            UI_jiesuan_list item = _fui.m_list_chengyu.AddItemFromPool() as UI_jiesuan_list;
-            item.m_title.text = list[i];
-        }
+        FUIWindow_jiesuanVO.ShowIdioms(_fui.m_list_chengyu, param);
     }
 
     public static FUIWindowBase CreateWindow()

@@ -18,13 +18,21 @@ public class FUIWindow_jiesuanVO : FUIWindowBase
 
     public override void ReStart()
     {
-        _fui.m_list_chengyu.RemoveChildrenToPool();
+        ShowIdioms(_fui.m_list_chengyu, param);
+    }
+
+    /// <summary>
+    /// Fills a result list with the idioms handed on as the window's param (the exam win uses it too).
+    /// </summary>
+    internal static void ShowIdioms(GList idioms, object param)
+    {
+        idioms.RemoveChildrenToPool();
         List<string> list = param as List<string>;
         if (list == null)
             return;
         for (int i = 0; i < list.Count; i++)
         {
-            UI_jiesuan_list item = _fui.m_list_chengyu.AddItemFromPool() as UI_jiesuan_list;
+            UI_jiesuan_list item = idioms.AddItemFromPool() as UI_jiesuan_list;
             item.m_title.text = list[i];
         }
     }
