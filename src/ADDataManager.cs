@@ -162,8 +162,7 @@ public static class ADDataManager
         // can cancel it.
         if (id == FUIWindowId.RedPacketUI || id == FUIWindowId.RedPacketDetailsUI || id == FUIWindowId.GuoguanhongbaoUI)
         {
-            var allowShowNative = true;
-            allowShowNative = VivoLoopAdUtils.Instance.isBeShowNative();
+            var allowShowNative = VivoLoopAdUtils.Instance.isBeShowNative();
             if ((SingleBase<OnlineParamManager>.Instance().IsShowNative() && allowShowNative) && nativeType != -1)
             {
                 SingleMonoBase<CoroutineManger>.GetInstance().StartCoroutine(DelayShowNative());
@@ -176,8 +175,7 @@ public static class ADDataManager
         }
         else if (id == FUIWindowId.GongxiHuodeUI)
         {
-            var allowShowNative = true;
-            allowShowNative = VivoLoopAdUtils.Instance.isBeShowNative();
+            var allowShowNative = VivoLoopAdUtils.Instance.isBeShowNative();
             if ((SingleBase<OnlineParamManager>.Instance().IsShowNative() && allowShowNative) && nativeType != -1)
             {
                 SingleMonoBase<CoroutineManger>.GetInstance().StartCoroutine(DelayShowNative());

@@ -141,8 +141,7 @@ public class ChatSendUtil
                 break;
             case ChatType.Hongbao:
                 ChatMessageHongbao msgHongbao = ChatMsgHelper.ChatHongbaoFromInput(parameter.id);
-                bool _getted = ChatSaveHelper.World_IsHongbaoGetted(parameter.id, msg.server_time);
-                msgHongbao.getted = _getted;
+                msgHongbao.getted = ChatSaveHelper.World_IsHongbaoGetted(parameter.id, msg.server_time);
                 res.msg = msgHongbao;
                 break;
             default:

@@ -44,8 +44,7 @@ public class ChatSocketManager : SingleBase<ChatSocketManager>
         this.ip = ip;
         this.message_call_back = message_call_back;
         this.conneted_call_back = init_call_back;
-        string cloud_url = ip;
-        socket = new WebSocket(new Uri(cloud_url));
+        socket = new WebSocket(new Uri(ip));
         socket.OnClosed = onSocketClose;
         socket.OnOpen = onSocketOpen;
         socket.OnMessage = onMessageReveived;

@@ -321,9 +321,7 @@ public class FUIWindow_GMUIVO : FUIWindowBase
         {
             if (args[0] == "goto")
             {
-                int intex = level[0];
-
-                UserDataManager.User.level = intex;
+                UserDataManager.User.level = level[0];
                 FUIManager.ShowIF(FUIInterfaceId.Battle);
             }
             else if (args[0]=="gold")

@@ -39,9 +39,7 @@ public class LevelDataManager : SingleBase<LevelDataManager>
 
         // Parsed with Newtonsoft into a JObject, unlike level files, which go through JsonUtility
         // into LevelData.
-        object jsonData = JsonConvert.DeserializeObject(ta.text);
-
-        return (JObject)jsonData;
+        return (JObject)JsonConvert.DeserializeObject(ta.text);
     }
 
     /// <summary>

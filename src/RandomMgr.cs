@@ -53,7 +53,7 @@ public class RandomMgr
 
         int min2 = Mathf.FloorToInt(min * pow);
         int max2 = Mathf.FloorToInt(max * pow);
-        return (float)((min2 + Mathf.Min(max2 - min2, Mathf.FloorToInt((max2 - min2 + 1) * Random.Range(0f, 1f)))) / (float)(pow));
+        return (min2 + Mathf.Min(max2 - min2, Mathf.FloorToInt((max2 - min2 + 1) * Random.Range(0f, 1f)))) / (float)pow;
     }
 
     /// <summary>

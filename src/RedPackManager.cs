@@ -557,7 +557,7 @@ public class RedPackManager : SingleBase<RedPackManager>
 
     public void PushUIWithdrawMonty(String moneyStr)
     {
-        int coin = (int)System.Int32.Parse(moneyStr);
+        int coin = int.Parse(moneyStr);
 
         // Units of 1/10000: 15000 gives "1.5" and 20000 gives "2". Formatting to one decimal
         // rounds the value.

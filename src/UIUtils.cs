@@ -216,9 +216,7 @@ public class UIUtils
             return;
         }
 
-        FUIWindow_AutoCloseTipUIVO tips =
-            (FUIWindow_AutoCloseTipUIVO) SingleBase<FUIPopupManager>.Instance()
-                .CustomCreateWindow(FUIWindowId.AutoCloseTipUI, tip);
+        SingleBase<FUIPopupManager>.Instance().CustomCreateWindow(FUIWindowId.AutoCloseTipUI, tip);
     }
 
     //独立单按钮Tip
@@ -528,12 +526,10 @@ public class UIUtils
     /// </summary>
     public static void SetButtonDelayTime(GComponent com, float delayTime)
     {
-        float v = 0.1f;
-
         com.alpha = 0;
         com.touchable = false;
 
-        com.TweenFade(1, v)
+        com.TweenFade(1, 0.1f)
             .SetDelay(delayTime)
             .OnStart(delegate { com.touchable = true; });
     }

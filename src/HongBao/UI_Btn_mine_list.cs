@@ -60,7 +60,7 @@ namespace HongBao
 			// money is in units of 1/10000 yuan and must parse as an int, or int.Parse throws. For
 			// example, 15000 shows "1.5元" and 20000 shows "2元".
 			int money = int.Parse(po.money);
-			double amount = ((float)money) / 10000f;
+			double amount = money / 10000f;
 			if (money % 10000 != 0)
 			{
 				m_Text_1.text = System.Convert.ToDouble(amount).ToString("0.0") + "元";

@@ -59,7 +59,7 @@ namespace HongBao
 			// Two decimals here, unlike the one in UI_Btn_mine_list. For example, 15000 shows
 			// "1.50元" and 30000 shows "3元".
 			int money = int.Parse(po.money);
-			double amount = ((float)money) / 10000f;
+			double amount = money / 10000f;
 			if (money % 10000 != 0)
 			{
 				m_se.text = System.Convert.ToDouble(amount).ToString("0.00") + "元";

@@ -56,7 +56,7 @@ public class FUIWindow_GuoguanhongbaoUIVO : FUIWindowBase
     {
         TeldanexRedPacketManager server = TeldanexRedPacketManager.Instance;
         int before = server != null && server.User != null ? server.User.amount : 0;
-        SingleBase<RedPackManager>.Instance().OpenRedPacket((TeldanexRedPacketManager.RedPacketType)(int)gameType, delegate
+        SingleBase<RedPackManager>.Instance().OpenRedPacket((TeldanexRedPacketManager.RedPacketType)gameType, delegate
         {
             float money = TeldanexRedPacketManager.Instance.User.amount - before;
             FUIPopupManager.Close(this);

@@ -245,7 +245,7 @@ public class ChatSaveHelper
     #region System
     public static void System_AddCash(float money)
     {
-        SingleBase<ChatManager>.Instance().AddSystem(ChatSystemType.Cash, Math.Round((double)money, 2));
+        SingleBase<ChatManager>.Instance().AddSystem(ChatSystemType.Cash, Math.Round(money, 2));
     }
 
     /// <summary>
