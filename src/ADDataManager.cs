@@ -111,13 +111,13 @@ public static class ADDataManager
     {
         Debug.Log("UpdateUIAction start: " + BXDateUtil.CurrentMs());
         List<GObject> lst = new List<GObject>();
-        var numchidren = GRoot.inst.numChildren;
-        for (var i = 0; i < numchidren; ++i)
+        var numChildren = GRoot.inst.numChildren;
+        for (var i = 0; i < numChildren; ++i)
         {
-            var chiden = GRoot.inst.GetChildAt(i);
-            if (chiden.visible)
+            var child = GRoot.inst.GetChildAt(i);
+            if (child.visible)
             {
-                lst.Add(chiden);
+                lst.Add(child);
             }
         }
         // GRoot children are in draw order, so reversing puts the topmost window first.

@@ -340,22 +340,22 @@ public class ChatConfigHelper
     {
         var types = new ChatType[] { ChatType.Text, ChatType.Hongbao };
         var weights = new int[] { World_Send_Weight_Msg, World_Send_Weight_Hongbao };
-        var index = RandomWidget(weights);
+        var index = RandomWeight(weights);
         return types[index];
     }
 
-    private static int RandomWidget(int[] seeds)
+    private static int RandomWeight(int[] weights)
     {
         int sum = 0;
-        for (int i = 0; i < seeds.Length; ++i)
-            sum += seeds[i];
+        for (int i = 0; i < weights.Length; ++i)
+            sum += weights[i];
 
-        int seed = UnityEngine.Random.Range(0, sum);
-        int test = 0;
-        for (int i = 0; i < seeds.Length; ++i)
+        int rand = UnityEngine.Random.Range(0, sum);
+        int reached = 0;
+        for (int i = 0; i < weights.Length; ++i)
         {
-            test += seeds[i];
-            if (seed < test)
+            reached += weights[i];
+            if (rand < reached)
                 return i;
         }
         return 0;

@@ -78,9 +78,9 @@ public class FUIWindow_ChatMainVO : FUIWindowBase
         // One string goes to every registered countdown label; it shows the time left until the
         // next day.
         string text = "百元红包:" + TimeUtil.TimeToNextDayHHMMSS();
-        foreach (var text2 in this.redTimeTexts)
+        foreach (var label in this.redTimeTexts)
         {
-            text2.text = text;
+            label.text = text;
         }
     }
 
@@ -94,21 +94,21 @@ public class FUIWindow_ChatMainVO : FUIWindowBase
         for (int i = 0; i < 5; i++)
         {
             ChatGroupDetails group = SingleBase<ChatManager>.Instance().GetGroup((GroupType)i);
-            bool flag = group.chats.Count > 0;
+            bool show = group.chats.Count > 0;
             // A web group is shown only when web chat is in use, whether or not it already has any
             // chats.
             if (ChatConfigHelper.IsWebGroup(group.type))
             {
-                flag = SingleBase<ChatManager>.Instance().UseWebChat;
+                show = SingleBase<ChatManager>.Instance().UseWebChat;
             }
-            if (flag)
+            if (show)
             {
-                UI_GroupItem ui_GroupItem = _fui.m_group.AddItemFromPool() as UI_GroupItem;
-                ui_GroupItem.SetMsg(group);
+                UI_GroupItem item = _fui.m_group.AddItemFromPool() as UI_GroupItem;
+                item.SetMsg(group);
                 if (group.type == GroupType.Family)
                 {
                     // Only the Family group item gets the ticking countdown.
-                    this.redTimeTexts.Add(ui_GroupItem.m_counting);
+                    this.redTimeTexts.Add(item.m_counting);
                 }
             }
         }

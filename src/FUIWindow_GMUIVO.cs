@@ -284,7 +284,7 @@ public class FUIWindow_GMUIVO : FUIWindowBase
     {
         var args = str.Split('=');
 
-        List<int> level = new List<int>();
+        List<int> numbers = new List<int>();
 
 
         for (var i = 0; i < args.Length; i++)
@@ -292,19 +292,19 @@ public class FUIWindow_GMUIVO : FUIWindowBase
             var a = 0;
             if (int.TryParse(args[i], out a))
             {
-                level.Add(a);
+                numbers.Add(a);
             }
 
             // The part after the newline replaces the token, so "gold=5\n" still parses as a
             // command name of "gold".
             if (args[i].Contains("\n"))
             {
-                string[] as2 = args[i].Split('\n');
-                for (var j = 0; j < as2.Length; j++)
+                string[] lines = args[i].Split('\n');
+                for (var j = 0; j < lines.Length; j++)
                 {
-                    if (!as2[j].Contains("\n") && as2[j]!="")
+                    if (!lines[j].Contains("\n") && lines[j]!="")
                     {
-                        args[i] = as2[j];
+                        args[i] = lines[j];
                     }
                 }
             }
@@ -317,21 +317,21 @@ public class FUIWindow_GMUIVO : FUIWindowBase
         }
 
 
-        if (level.Count > 0)
+        if (numbers.Count > 0)
         {
             if (args[0] == "goto")
             {
-                UserDataManager.User.level = level[0];
+                UserDataManager.User.level = numbers[0];
                 FUIManager.ShowIF(FUIInterfaceId.Battle);
             }
             else if (args[0]=="gold")
             {
-                if (level[0]>0)
+                if (numbers[0]>0)
                 {
-                    UserDataManager.AddCurrency(CurrencyType.gold,level[0]);
-                }else if (level[0]<0)
+                    UserDataManager.AddCurrency(CurrencyType.gold,numbers[0]);
+                }else if (numbers[0]<0)
                 {
-                    UserDataManager.SubCurrency(CurrencyType.gold,-level[0]);
+                    UserDataManager.SubCurrency(CurrencyType.gold,-numbers[0]);
                 }
             }
         }
@@ -339,8 +339,8 @@ public class FUIWindow_GMUIVO : FUIWindowBase
 
     private void CacheString(String str)
     {
-        string[] as1 = str.Split('\n');
-        var s = as1[0];
+        string[] lines = str.Split('\n');
+        var s = lines[0];
         // Only the first line is stored, empty lines and duplicates are skipped, and the history
         // cursor moves to the newest entry.
         if (!_laststr.Contains(s) && s != "")

@@ -221,7 +221,7 @@ public class FUIWindow_MyWalletUIVO : FUIWindowBase
                 url!=TeldanexRedPacketManager.Instance.User.headimgurl)
             {
                 url = TeldanexRedPacketManager.Instance.User.headimgurl;
-                SingleMonoBase<CoroutineManger>.GetInstance().StartCoroutine(GetText(url));
+                SingleMonoBase<CoroutineManger>.GetInstance().StartCoroutine(GetHeadTexture(url));
             }
         }
     }
@@ -229,7 +229,7 @@ public class FUIWindow_MyWalletUIVO : FUIWindowBase
     /// <summary>
     /// On failure the error is only logged and the avatar stays blank.
     /// </summary>
-    IEnumerator GetText(string url)
+    IEnumerator GetHeadTexture(string url)
     {
         using (UnityWebRequest uwr = UnityWebRequestTexture.GetTexture(url))
         {

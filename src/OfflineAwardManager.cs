@@ -11,14 +11,10 @@ public class OfflineAwardManager : SingleMonoBase<OfflineAwardManager>
     private long lastTime=0;
 
 
-    /// <summary>
-    /// OnApplicationPause passes true when the app goes to the background; the parameter is named
-    /// focus but carries the pause state.
-    /// </summary>
-    void OnApplicationPause(bool focus)
+    void OnApplicationPause(bool pause)
     {
 
-        if (focus)
+        if (pause)
         {
             Debug.Log("进入后台");
             if (!ADDataManager.IsPlayVideo)

@@ -343,13 +343,13 @@ public class OnlineParamManager : SingleBase<OnlineParamManager>
     /// <returns></returns>
     public int GetWindowShowInsertADCount()
     {
-        int level = BXSDK.GetOLIntParameter(WINDOW_SHOW_INSTER_AD_COUNT);
+        int count = BXSDK.GetOLIntParameter(WINDOW_SHOW_INSTER_AD_COUNT);
 
-        if (level == -1)
+        if (count == -1)
         {
             return 5;
         }
-        return level;
+        return count;
     }
     /// <summary>
     /// 根据后台获取信息流次数
@@ -357,12 +357,12 @@ public class OnlineParamManager : SingleBase<OnlineParamManager>
     /// <returns></returns>
     public int GetShowNativeLoopCount()
     {
-          int level= BXSDK.GetOLIntParameter(WINDOW_SHOW_NAVICE_AD_COUNT);
-        if (level == -1)
+          int count= BXSDK.GetOLIntParameter(WINDOW_SHOW_NAVICE_AD_COUNT);
+        if (count == -1)
         {
             return 3;
         }
-        return level;
+        return count;
     }
     /// <summary>
     /// 红包广告弹出信息流

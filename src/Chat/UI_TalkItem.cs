@@ -102,8 +102,8 @@ namespace Chat
             SetUser();
             // True means the message is drawn mirrored on the right side; false means the left
             // side.
-            var tf = ChatMsgHelper.IsRoleCommon(chat);
-            if(tf){
+            var isPlayer = ChatMsgHelper.IsRoleCommon(chat);
+            if(isPlayer){
                 t_flip.Play();
                 m_name.align = AlignType.Right;
             }
@@ -117,7 +117,7 @@ namespace Chat
             switch(chat.type)
             {
                 case ChatType.Text:
-                    if(tf){
+                    if(isPlayer){
                         m_Text.t_flip.Play();
                     }
                     else{
@@ -126,7 +126,7 @@ namespace Chat
                     
                     break;
                 case ChatType.Hongbao:
-                    if(tf){
+                    if(isPlayer){
                         m_Hongbao.t_flip.Play();
                     }
                     else{
@@ -135,7 +135,7 @@ namespace Chat
                     
                     break;
                 case ChatType.Link:
-                     if(tf){
+                     if(isPlayer){
                         m_Link.t_flip.Play();
                     }
                     else{
