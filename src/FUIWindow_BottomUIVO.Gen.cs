@@ -78,10 +78,10 @@ public class FUIWindow_BottomUIVO : FUIWindowBase
             return;
         }
 
-        BXSDKGlobalManager.Instance.SdkExit((System.Action)(() =>
+        BXSDKGlobalManager.Instance.SdkExit(() =>
         {
             Statistics.ExitStage();
-        }));
+        });
     }
     public static FUIWindowBase CreateWindow()
     {

@@ -91,7 +91,7 @@ public class FUIWindow_ChatMainVO : FUIWindowBase
         _fui.m_group.RemoveChildrenToPool();
         this.redTimeTexts.Clear();
         // The group types are read from index 0 to 4, and the list shows them in this order.
-        for (int i = 0; i < 5; i++)
+        for (int i = 0; i < (int)GroupType.Count; i++)
         {
             ChatGroupDetails group = SingleBase<ChatManager>.Instance().GetGroup((GroupType)i);
             bool show = group.chats.Count > 0;

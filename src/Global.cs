@@ -86,7 +86,7 @@ public class Global {
         GameObject uiSpine = SingleBase<GamePoolManager>.Instance().Spawn(resId).gameObject;
         uiSpine.transform.localPosition = new Vector3(size.x / 2, -size.y, 1000);
         uiSpine.transform.localScale = new Vector3(scale, scale, scale);
-        uiSpine.transform.localEulerAngles = new Vector3(0, 0, 0);
+        uiSpine.transform.localEulerAngles = Vector3.zero;
         wrapper.position = Vector3.zero;
         wrapper.supportStencil = true;
         wrapper.wrapTarget = uiSpine;

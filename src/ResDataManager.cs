@@ -39,8 +39,8 @@ public static class ResDataManager
         // pose.
         GameObject obj = SingleBase<GamePoolManager>.Instance().Spawn(resId, parent).gameObject;
         obj.transform.localPosition = Vector3.zero;
-        obj.transform.localRotation = new Quaternion(0f, 0f, 0f, 1f);
-        obj.transform.localScale = new Vector3(1f, 1f, 1f);
+        obj.transform.localRotation = Quaternion.identity;
+        obj.transform.localScale = Vector3.one;
         obj.SetActive(true);
 
         return obj;

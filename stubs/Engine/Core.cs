@@ -80,6 +80,7 @@ namespace UnityEngine
         }
 
         public static Vector3 zero => new Vector3(0, 0, 0);
+        public static Vector3 one => new Vector3(1, 1, 1);
     }
 
     public struct Quaternion
@@ -87,6 +88,8 @@ namespace UnityEngine
         public Quaternion(float x, float y, float z, float w)
         {
         }
+
+        public static Quaternion identity => new Quaternion(0, 0, 0, 1);
     }
 
     public struct Color
