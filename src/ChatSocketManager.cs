@@ -233,8 +233,7 @@ public class ChatSocketManager : SingleBase<ChatSocketManager>
 
     public List<string> GetAllChannel()
     {
-        List<string> keys = new List<string>(channel_list.Keys);
-        return keys;
+        return new List<string>(channel_list.Keys);
     }
 
     public void Update()

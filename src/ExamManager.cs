@@ -50,7 +50,6 @@ public class ExamManager : SingleBase<ExamManager> {
         if (info == null) {
             return 0;
         }
-        int num = info.levelId - UserDataManager.User.level  + 1;
-        return num ;
+        return info.levelId - UserDataManager.User.level  + 1;
     }
 }

@@ -594,9 +594,7 @@ public class RedPackManager : SingleBase<RedPackManager>
         string key = typeof(T).ToString();
         if (PlayerPrefs.HasKey(key))
         {
-            T wayData = JsonToObject<T>(PlayerPrefs.GetString(key));
-
-            return wayData;
+            return JsonToObject<T>(PlayerPrefs.GetString(key));
         }
         return new T();
     }
